@@ -644,10 +644,6 @@ namespace DXApplication1
                     return;
                 }
 
-                // EPPlus requires a license context before the first ExcelPackage is created. It
-                // must stay ahead of the using blocks below.
-                OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
-
                 string TEMPLATE_FILE_NAME = "";
                 string EXPORT_BY_NAME = "";
                 string EXPORT_BY_ADDRESS = "";

@@ -11,7 +11,6 @@ using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using System.IO.Ports;
-using WindowsFormsApplication1;
 using System.Data.SqlClient;
 
 namespace DXApplication1

@@ -15,13 +15,11 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraSplashScreen;
 using DXApplication1.Common;
 using DXApplication1;
-using DXApplication1.Report;
 using Microsoft.VisualBasic;
 using OfficeOpenXml;
 using DevExpress.Utils.Extensions;
 using Image = System.Drawing.Image;
 using System.Reflection;
-using static SQLite.SQLite3;
 
 namespace DXApplication1
 {
@@ -274,14 +272,12 @@ namespace DXApplication1
             {
                 try
                 {
-                    ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
 
                     string query =
                          $"SELECT TOP 1 * FROM Tbl_Waste_Management_General_Settings";
 
                     string ticketPath = "";
 
-                    ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
 
                     DataTable dataTicket = msSQL.ExecuteDataTable(query);
 
@@ -526,7 +522,7 @@ namespace DXApplication1
 
             // The order is dashboard first, then database, then ticket. A failed database save
             // after the dashboard write leaves the Excel file already updated.
-            if (SaveDataDashboard())
+            if (SaveDataDashboard(DateTime.Now))
             {
 
                 if (msSQL.ExecuteNonQuery(query))
@@ -564,7 +560,7 @@ namespace DXApplication1
         /// this weighing. Returns false on a missing settings row or any exception, and SaveData
         /// then skips the database insert entirely.
         /// </summary>
-        private bool SaveDataDashboard()
+        internal static bool SaveDataDashboard(DateTime currentDate)
         {
             try
             {
@@ -573,7 +569,6 @@ namespace DXApplication1
 
                 string dashboardPath = "";
 
-                ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
 
                 DataTable dataGeneralSettings = msSQL.ExecuteDataTable(query);
 
@@ -593,7 +588,7 @@ namespace DXApplication1
                 var basePath = dashboardPath + @"";
 
                 var _pathDashboard = Path.Combine(basePath,
-                   $"Daily_Waste_{DateTime.Now.ToString("yyyy")}.xlsx");
+                   $"Daily_Waste_{currentDate.ToString("yyyy")}.xlsx");
 
                 if (!Directory.Exists(basePath))
                 {
@@ -610,8 +605,6 @@ namespace DXApplication1
                 {
                     File.Copy(pathTemplate, _pathDashboard);
                 }
-
-                DateTime currentDate = DateTime.Now;
 
                 DataSet dataSet = msSQL.ExecuteDataSetSP(storeName: "sp_GetDataDashboardByDay", "@dateSelect", currentDate.ToString("yyyy-MM-dd"));
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using static Tools.Config;
 
 namespace DXApplication1
 {

@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DXApplication1.DefaultNS;
-using DXApplication1.DefaultNS.DataControl;
-using DXApplication1.DefaultNS.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraGauges.Core.Model;
@@ -14,20 +11,12 @@ using DevExpress.XtraGauges.Win.Gauges.Linear;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DefaultNS.SerialPortLib;
-using DefaultNS.Management;
 using DefaultNS.Common;
-using DefaultNS.ControlCommon;
-using DefaultNS.MSSQL;
-using DefaultNS.Download;
-using DXApplication1.DefaultNS.ControlCommon;
 
 namespace DXApplication1
 {
     public partial class FrmMain : XtraForm
     {
-        string _codeToReuse = "";
-
          /// <summary>
          /// Decides the running mode and enforces the offline time limit; returns true only when
          /// the form has been closed because the limit ran out, so the caller should stop its own

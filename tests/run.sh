@@ -1,0 +1,31 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, starts the stand-ins (SQL Server on a fresh data folder and
+# the serial scale), runs the tests under Mono on an Xvfb display, stops the stand-ins and ends
+# with the line "N passed, N failed". Arguments go to the xunit console runner (e.g. -class X).
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build stubs/SqlServer -nologo -v q
+dotnet build tests/DXApplication1.Tests -nologo -v q
+
+work=$(mktemp -d)
+export SQL_PORT=${SQL_PORT:-14331}
+export SCALE_PORT=$work/ttyScale SCALE_DEVICE=$work/ttyScale.dev
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$SQL_PORT" "$work/db" db/schema.sql > "$work/sql.log" 2>&1 &
+sql=$!
+shim=$(stubs/scale/start.sh)
+Xvfb :77 -screen 0 1600x1000x24 -nolisten tcp > /dev/null 2>&1 &
+xvfb=$!
+trap 'kill $sql $xvfb 2> /dev/null; stubs/scale/stop.sh; rm -rf "$work"' EXIT
+for i in $(seq 100); do grep -q listening "$work/sql.log" && break; sleep 0.2; done
+
+runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)/xunit.console.exe
+set +e
+DISPLAY=:77 MONO_IOMAP=all LD_PRELOAD=$shim mono "$runner" \
+  tests/DXApplication1.Tests/bin/Debug/net48/DXApplication1.Tests.dll -noshadow -parallel none "$@" | tee "$work/test.log"
+status=${PIPESTATUS[0]}
+set -e
+total=$(grep -o 'Total: [0-9]*' "$work/test.log" | tail -1 | grep -o '[0-9]*' || echo 0)
+failed=$(( $(grep -o 'Failed: [0-9]*' "$work/test.log" | tail -1 | grep -o '[0-9]*' || echo 0) + $(grep -o 'Errors: [0-9]*' "$work/test.log" | tail -1 | grep -o '[0-9]*' || echo 0) ))
+skipped=$(grep -o 'Skipped: [0-9]*' "$work/test.log" | tail -1 | grep -o '[0-9]*' || echo 0)
+echo "$(( total - failed - skipped )) passed, $failed failed"
+exit $status
