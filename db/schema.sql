@@ -16,6 +16,8 @@
 -- batches split by GO, CREATE TABLE without foreign keys, INSERT ... VALUES,
 -- SET IDENTITY_INSERT, and procedures made of plain SELECT statements.
 -- Ids that point at another table are plain INT columns (0 = none).
+-- The download inserts online rows with their pkid; the stand-in accepts that
+-- as it is, a real SQL Server would need IDENTITY_INSERT for those tables.
 -- =============================================================================
 
 -- -----------------------------------------------------------------------------

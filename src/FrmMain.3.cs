@@ -299,7 +299,7 @@ namespace DXApplication1
 
                     // One workbook per order per day, named after the order's display text, inside
                     // a folder named yyyyMMdd under ticket_path.
-                    string pathSave = System.IO.Path.Combine(ticketPath, DateTime.Now.ToString("yyyyMMdd") + @"\" + slueWeighingOrder.Text + @".xlsx");
+                    string pathSave = System.IO.Path.Combine(ticketPath, DateTime.Now.ToString("yyyyMMdd"), slueWeighingOrder.Text + @".xlsx");
 
                     string pathSave2 = System.IO.Path.GetDirectoryName(pathSave);
 
@@ -520,45 +520,41 @@ namespace DXApplication1
 
             if (result == DialogResult.Cancel) return;
 
-            // The order is dashboard first, then database, then ticket. A failed database save
-            // after the dashboard write leaves the Excel file already updated.
-            if (SaveDataDashboard(DateTime.Now))
+            // The order is database first, so the dashboard's day totals include this weighing,
+            // then dashboard, then ticket. A failed dashboard write leaves the weighing saved.
+            if (msSQL.ExecuteNonQuery(query))
             {
-
-                if (msSQL.ExecuteNonQuery(query))
+                if (!SaveDataDashboard(DateTime.Now))
                 {
-                    SaveTicketData();
-                    // When _isHoldQR is set, the form stays on the current waste and only the grid
-                    // and totals are refreshed.
-                    if (!_isHoldQR)
-                    {
-                        SetDataDefault();
+                    XtraMessageBox.Show($"Lỗi lưu file dashboard", "Thông báo",
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                SaveTicketData();
+                // When _isHoldQR is set, the form stays on the current waste and only the grid
+                // and totals are refreshed.
+                if (!_isHoldQR)
+                {
+                    SetDataDefault();
 
 
-                    }
-                    else
-                    {
-                        LoadDataGridView();
-                    }
                 }
                 else
                 {
-                    XtraMessageBox.Show($"Lỗi lưu cơ sở dữ liệu, hãy kiểm tra đường truyền", "Thông báo",
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    LoadDataGridView();
                 }
             }
-            else {
-                XtraMessageBox.Show($"Lỗi lưu file dashboard", "Thông báo",
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+            {
+                XtraMessageBox.Show($"Lỗi lưu cơ sở dữ liệu, hãy kiểm tra đường truyền", "Thông báo",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 
         }
 
         /// <summary>
-        /// Runs before the waste row is inserted, so the day's sums come from the database without
-        /// this weighing. Returns false on a missing settings row or any exception, and SaveData
-        /// then skips the database insert entirely.
+        /// Runs after the waste row is inserted, so the day's sums from the database include this
+        /// weighing. Returns false on a missing settings row or any exception.
         /// </summary>
         internal static bool SaveDataDashboard(DateTime currentDate)
         {

@@ -89,7 +89,7 @@ namespace DXApplication1
             this.groupBox1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Padding = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.groupBox1.Size = new System.Drawing.Size(1200, 151);
+            this.groupBox1.Size = new System.Drawing.Size(1000, 151);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Thông tin bản ghi";
@@ -117,7 +117,7 @@ namespace DXApplication1
             this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(1194, 124);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(994, 124);
             this.tableLayoutPanel1.TabIndex = 0;
             // 
             // panel1
@@ -127,7 +127,7 @@ namespace DXApplication1
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(3, 3);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(243, 56);
+            this.panel1.Size = new System.Drawing.Size(193, 56);
             this.panel1.TabIndex = 0;
             // 
             // label1
@@ -135,7 +135,7 @@ namespace DXApplication1
             this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label1.Location = new System.Drawing.Point(0, 0);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(243, 32);
+            this.label1.Size = new System.Drawing.Size(193, 32);
             this.label1.TabIndex = 1;
             this.label1.Text = "Bản ghi (chọn để sửa, xóa)";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -151,7 +151,7 @@ namespace DXApplication1
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.slueWeighingOrder.Properties.NullText = "Chọn bản ghi";
             this.slueWeighingOrder.Properties.PopupView = this.gridView1;
-            this.slueWeighingOrder.Size = new System.Drawing.Size(243, 24);
+            this.slueWeighingOrder.Size = new System.Drawing.Size(193, 24);
             this.slueWeighingOrder.TabIndex = 0;
             this.slueWeighingOrder.EditValueChanged += new System.EventHandler(this.slueWeighingOrder_EditValueChanged);
             // 
@@ -167,9 +167,9 @@ namespace DXApplication1
             this.panel2.Controls.Add(this.label2);
             this.panel2.Controls.Add(this.slueWeighingType);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel2.Location = new System.Drawing.Point(252, 3);
+            this.panel2.Location = new System.Drawing.Point(202, 3);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(243, 56);
+            this.panel2.Size = new System.Drawing.Size(193, 56);
             this.panel2.TabIndex = 1;
             // 
             // label2
@@ -177,7 +177,7 @@ namespace DXApplication1
             this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label2.Location = new System.Drawing.Point(0, 0);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(243, 32);
+            this.label2.Size = new System.Drawing.Size(193, 32);
             this.label2.TabIndex = 1;
             this.label2.Text = "Loại cân";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -193,7 +193,7 @@ namespace DXApplication1
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.slueWeighingType.Properties.NullText = "Chọn loại cân";
             this.slueWeighingType.Properties.PopupView = this.gridView2;
-            this.slueWeighingType.Size = new System.Drawing.Size(243, 24);
+            this.slueWeighingType.Size = new System.Drawing.Size(193, 24);
             this.slueWeighingType.TabIndex = 0;
             // 
             // gridView2
@@ -208,9 +208,9 @@ namespace DXApplication1
             this.panel3.Controls.Add(this.label3);
             this.panel3.Controls.Add(this.slueFactory);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel3.Location = new System.Drawing.Point(501, 3);
+            this.panel3.Location = new System.Drawing.Point(401, 3);
             this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(243, 56);
+            this.panel3.Size = new System.Drawing.Size(193, 56);
             this.panel3.TabIndex = 2;
             // 
             // label3
@@ -218,7 +218,7 @@ namespace DXApplication1
             this.label3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label3.Location = new System.Drawing.Point(0, 0);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(243, 32);
+            this.label3.Size = new System.Drawing.Size(193, 32);
             this.label3.TabIndex = 1;
             this.label3.Text = "Nhà máy";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -234,7 +234,7 @@ namespace DXApplication1
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.slueFactory.Properties.NullText = "Chọn nhà máy";
             this.slueFactory.Properties.PopupView = this.gridView3;
-            this.slueFactory.Size = new System.Drawing.Size(243, 24);
+            this.slueFactory.Size = new System.Drawing.Size(193, 24);
             this.slueFactory.TabIndex = 0;
             // 
             // gridView3
@@ -249,9 +249,9 @@ namespace DXApplication1
             this.panel4.Controls.Add(this.label4);
             this.panel4.Controls.Add(this.dtpProcessDate);
             this.panel4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel4.Location = new System.Drawing.Point(750, 3);
+            this.panel4.Location = new System.Drawing.Point(600, 3);
             this.panel4.Name = "panel4";
-            this.panel4.Size = new System.Drawing.Size(243, 56);
+            this.panel4.Size = new System.Drawing.Size(193, 56);
             this.panel4.TabIndex = 3;
             // 
             // label4
@@ -259,7 +259,7 @@ namespace DXApplication1
             this.label4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label4.Location = new System.Drawing.Point(0, 0);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(243, 32);
+            this.label4.Size = new System.Drawing.Size(193, 32);
             this.label4.TabIndex = 1;
             this.label4.Text = "Ngày xử lý";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -272,7 +272,7 @@ namespace DXApplication1
             this.dtpProcessDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpProcessDate.Location = new System.Drawing.Point(0, 32);
             this.dtpProcessDate.Name = "dtpProcessDate";
-            this.dtpProcessDate.Size = new System.Drawing.Size(243, 24);
+            this.dtpProcessDate.Size = new System.Drawing.Size(193, 24);
             this.dtpProcessDate.TabIndex = 0;
             // 
             // panel5
@@ -282,7 +282,7 @@ namespace DXApplication1
             this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel5.Location = new System.Drawing.Point(3, 65);
             this.panel5.Name = "panel5";
-            this.panel5.Size = new System.Drawing.Size(243, 56);
+            this.panel5.Size = new System.Drawing.Size(193, 56);
             this.panel5.TabIndex = 4;
             // 
             // label5
@@ -290,7 +290,7 @@ namespace DXApplication1
             this.label5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label5.Location = new System.Drawing.Point(0, 0);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(243, 32);
+            this.label5.Size = new System.Drawing.Size(193, 32);
             this.label5.TabIndex = 1;
             this.label5.Text = "Nhà thầu (lệnh giao)";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -306,7 +306,7 @@ namespace DXApplication1
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.slueContractor.Properties.NullText = "Chọn nhà thầu";
             this.slueContractor.Properties.PopupView = this.gridView4;
-            this.slueContractor.Size = new System.Drawing.Size(243, 24);
+            this.slueContractor.Size = new System.Drawing.Size(193, 24);
             this.slueContractor.TabIndex = 0;
             // 
             // gridView4
@@ -321,9 +321,9 @@ namespace DXApplication1
             this.panel6.Controls.Add(this.label6);
             this.panel6.Controls.Add(this.slueVehicle);
             this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel6.Location = new System.Drawing.Point(252, 65);
+            this.panel6.Location = new System.Drawing.Point(202, 65);
             this.panel6.Name = "panel6";
-            this.panel6.Size = new System.Drawing.Size(243, 56);
+            this.panel6.Size = new System.Drawing.Size(193, 56);
             this.panel6.TabIndex = 5;
             // 
             // label6
@@ -331,7 +331,7 @@ namespace DXApplication1
             this.label6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label6.Location = new System.Drawing.Point(0, 0);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(243, 32);
+            this.label6.Size = new System.Drawing.Size(193, 32);
             this.label6.TabIndex = 1;
             this.label6.Text = "Biển số xe (lệnh giao)";
             this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -347,7 +347,7 @@ namespace DXApplication1
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.slueVehicle.Properties.NullText = "Chọn xe tải";
             this.slueVehicle.Properties.PopupView = this.gridView5;
-            this.slueVehicle.Size = new System.Drawing.Size(243, 24);
+            this.slueVehicle.Size = new System.Drawing.Size(193, 24);
             this.slueVehicle.TabIndex = 0;
             this.slueVehicle.EditValueChanged += new System.EventHandler(this.slueVehicle_EditValueChanged);
             // 
@@ -363,9 +363,9 @@ namespace DXApplication1
             this.panel7.Controls.Add(this.label7);
             this.panel7.Controls.Add(this.tePayloadCapacity);
             this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel7.Location = new System.Drawing.Point(501, 65);
+            this.panel7.Location = new System.Drawing.Point(401, 65);
             this.panel7.Name = "panel7";
-            this.panel7.Size = new System.Drawing.Size(243, 56);
+            this.panel7.Size = new System.Drawing.Size(193, 56);
             this.panel7.TabIndex = 6;
             // 
             // label7
@@ -373,7 +373,7 @@ namespace DXApplication1
             this.label7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label7.Location = new System.Drawing.Point(0, 0);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(243, 32);
+            this.label7.Size = new System.Drawing.Size(193, 32);
             this.label7.TabIndex = 1;
             this.label7.Text = "Trọng tải xe (kg)";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -386,7 +386,7 @@ namespace DXApplication1
             this.tePayloadCapacity.Properties.Appearance.Font = new System.Drawing.Font("Roboto Condensed Medium", 11.25F);
             this.tePayloadCapacity.Properties.Appearance.Options.UseFont = true;
             this.tePayloadCapacity.Properties.ReadOnly = true;
-            this.tePayloadCapacity.Size = new System.Drawing.Size(243, 24);
+            this.tePayloadCapacity.Size = new System.Drawing.Size(193, 24);
             this.tePayloadCapacity.TabIndex = 0;
             // 
             // panel8
@@ -394,9 +394,9 @@ namespace DXApplication1
             this.panel8.Controls.Add(this.label8);
             this.panel8.Controls.Add(this.teShiftName);
             this.panel8.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel8.Location = new System.Drawing.Point(750, 65);
+            this.panel8.Location = new System.Drawing.Point(600, 65);
             this.panel8.Name = "panel8";
-            this.panel8.Size = new System.Drawing.Size(243, 56);
+            this.panel8.Size = new System.Drawing.Size(193, 56);
             this.panel8.TabIndex = 7;
             // 
             // label8
@@ -404,7 +404,7 @@ namespace DXApplication1
             this.label8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label8.Location = new System.Drawing.Point(0, 0);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(243, 32);
+            this.label8.Size = new System.Drawing.Size(193, 32);
             this.label8.TabIndex = 1;
             this.label8.Text = "Ca làm việc";
             this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -416,7 +416,7 @@ namespace DXApplication1
             this.teShiftName.Name = "teShiftName";
             this.teShiftName.Properties.Appearance.Font = new System.Drawing.Font("Roboto Condensed Medium", 11.25F);
             this.teShiftName.Properties.Appearance.Options.UseFont = true;
-            this.teShiftName.Size = new System.Drawing.Size(243, 24);
+            this.teShiftName.Size = new System.Drawing.Size(193, 24);
             this.teShiftName.TabIndex = 0;
             // 
             // panel9
@@ -425,7 +425,7 @@ namespace DXApplication1
             this.panel9.Controls.Add(this.btnEdit);
             this.panel9.Controls.Add(this.btnAdd);
             this.panel9.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel9.Location = new System.Drawing.Point(999, 3);
+            this.panel9.Location = new System.Drawing.Point(799, 3);
             this.panel9.Name = "panel9";
             this.panel9.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.tableLayoutPanel1.SetRowSpan(this.panel9, 2);
@@ -476,7 +476,7 @@ namespace DXApplication1
             this.groupBox2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Padding = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.groupBox2.Size = new System.Drawing.Size(1200, 499);
+            this.groupBox2.Size = new System.Drawing.Size(1000, 449);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Danh sách bản ghi";
@@ -487,7 +487,7 @@ namespace DXApplication1
             this.gcMain.Location = new System.Drawing.Point(3, 23);
             this.gcMain.MainView = this.gridViewMain;
             this.gcMain.Name = "gcMain";
-            this.gcMain.Size = new System.Drawing.Size(1194, 472);
+            this.gcMain.Size = new System.Drawing.Size(994, 422);
             this.gcMain.TabIndex = 0;
             this.gcMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridViewMain});
@@ -504,7 +504,7 @@ namespace DXApplication1
             this.Appearance.Options.UseFont = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 650);
+            this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
             this.Font = new System.Drawing.Font("Roboto Condensed", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -49,6 +49,7 @@ namespace DXApplication1
                 gridViewMain.Columns[column].Visible = false;
             }
             gridViewMain.Columns["weighing_order_name"].Caption = "TÊN BẢN GHI";
+            gridViewMain.Columns["weighing_order_name"].Width = 200;
             gridViewMain.Columns["weighing_type_name"].Caption = "LOẠI CÂN";
             gridViewMain.Columns["factory_name"].Caption = "NHÀ MÁY";
             gridViewMain.Columns["contractor_name"].Caption = "NHÀ THẦU";

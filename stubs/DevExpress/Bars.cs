@@ -37,7 +37,6 @@ namespace DevExpress.XtraBars
         internal BarItemLink(BarItem item, LinkPersistInfo info) { Item = item; BeginGroup = info?.BeginGroup ?? false; }
         public BarItem Item { get; }
         public bool BeginGroup { get; }
-        public string Caption => Item.Caption;
     }
 
     /// <summary>One link of a bar or sub-item to a bar item, as the designer lists them.</summary>
@@ -46,7 +45,6 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item) { Item = item; }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) { UserDefine = userDefine; Item = item; PaintStyle = paintStyle; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, bool beginGroup, BarItemPaintStyle paintStyle) : this(userDefine, item, paintStyle) { BeginGroup = beginGroup; }
         public BarItem Item { get; set; }
         public bool BeginGroup { get; set; }
         public BarLinkUserDefines UserDefine { get; set; }
@@ -66,7 +64,6 @@ namespace DevExpress.XtraBars
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
         public bool MultiLine { get; set; }
-        public bool DrawSizeGrip { get; set; }
     }
 
     public class Bar
@@ -91,7 +88,6 @@ namespace DevExpress.XtraBars
         internal Bars(BarManager manager) { _manager = manager; }
         public new void Add(Bar bar) { bar.Manager = _manager; base.Add(bar); _manager.LayoutChanged(); }
         public void AddRange(Bar[] bars) { foreach (var b in bars) b.Manager = _manager; base.AddRange(bars); _manager.LayoutChanged(); }
-        public Bar this[string barName] => this.FirstOrDefault(b => b.BarName == barName);
     }
 
     public class BarItems : List<BarItem>
@@ -132,7 +128,6 @@ namespace DevExpress.XtraBars
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowCustomization { get; set; } = true;
         public event ItemClickEventHandler ItemClick;
 
         /// <summary>The form (or container) the bars are shown on.</summary>
@@ -263,8 +258,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public string Name { get; set; } = "";
         public int Id { get; set; }
-        public object Tag { get; set; }
-        public string Hint { get; set; } = "";
         public string Caption { get => _caption; set { _caption = value ?? ""; UpdateViews(); } }
         public bool Enabled { get => _enabled; set { _enabled = value; UpdateViews(); } }
         /// <summary>Never (and OnlyInCustomizing) hide the item's menu entries and labels.</summary>
@@ -319,8 +312,6 @@ namespace DevExpress.XtraBars
             var n = ItemAppearance.Normal;
             if (n.Font != null) t.Font = n.Font;
             if (!n.ForeColor.IsEmpty) t.ForeColor = n.ForeColor;
-            if (!n.BackColor.IsEmpty) t.BackColor = n.BackColor;
-            if (!string.IsNullOrEmpty(Hint)) t.ToolTipText = Hint;
         }
     }
 
@@ -329,7 +320,6 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
-        public bool AllowRightClickInMenu { get; set; }
     }
 
     public class BarHeaderItem : BarItem { }

@@ -17,15 +17,13 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Redo, Undo, Delete, Ellipsis, Combo, DropDown, Clear, Search }
+    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Delete, Ellipsis, Combo, DropDown, Clear, Search }
 
     public class EditorButton
     {
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; } = "";
-        public bool Visible { get; set; } = true;
     }
 
     public class EditorButtonCollection : List<EditorButton>
@@ -40,12 +38,7 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object item) => List.Add(item);
         public void AddRange(ICollection items) { foreach (var i in items) InnerList.Add(i); OnChangedAll(); }
         public void AddRange(object[] items) => AddRange((ICollection)items);
-        public bool Contains(object item) => List.Contains(item);
-        public int IndexOf(object item) => List.IndexOf(item);
-        public void Insert(int index, object item) => List.Insert(index, item);
         public void Remove(object item) => List.Remove(item);
-        public void BeginUpdate() { }
-        public void EndUpdate() => OnChangedAll();
         void OnChangedAll() => Changed?.Invoke(this, EventArgs.Empty);
         protected override void OnClearComplete() => OnChangedAll();
         protected override void OnInsertComplete(int index, object value) => OnChangedAll();
@@ -62,7 +55,7 @@ namespace DevExpress.XtraEditors.Repository
         public MaskType MaskType { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
     }
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, DateTime, Numeric, RegEx, Simple }
 
     /// <summary>The Properties object of an editor. ReadOnly and the appearances are applied by the owner.</summary>
     public class RepositoryItem : ISupportInitialize
@@ -84,12 +77,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get => _readOnly; set { if (_readOnly != value) { _readOnly = value; OnChanged(); } } }
         public string NullText { get => _nullText; set { _nullText = value ?? ""; OnChanged(); } }
         public bool AutoHeight { get; set; } = true;
-        public BorderStyles BorderStyle { get; set; }
         public MaskProperties Mask { get; } = new MaskProperties();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
-        public int MaxLength { get; set; }
         public void BeginInit() { }
         public void EndInit() => OnChanged();
         internal void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
@@ -104,7 +94,6 @@ namespace DevExpress.XtraEditors.Repository
         internal event EventHandler ItemsChanged;
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public TextEditStyles TextEditStyle { get => _style; set { _style = value; OnChanged(); } }
-        public int DropDownRows { get; set; } = 7;
     }
 
     public class RepositoryItemSearchLookUpEdit : RepositoryItem
@@ -119,7 +108,6 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>The popup's grid view; its columns are accepted, the drop-down lists DisplayMember.</summary>
         public GridView View { get => _view; set => _view = value ?? new GridView(); }
         public GridView PopupView { get => _view; set => View = value; }
-        public TextEditStyles TextEditStyle { get; set; }
     }
 
     public class RepositoryItemDateEdit : RepositoryItem { }
@@ -224,7 +212,6 @@ namespace DevExpress.XtraEditors
             if (base.ReadOnly != p.ReadOnly) { _syncReadOnly = true; base.ReadOnly = p.ReadOnly; _syncReadOnly = false; }
             EditorAppearance.Apply(this, p.Appearance);
             if (p.Appearance.Options.UseTextOptions) TextAlign = AppearanceObject.ToHorizontal(p.Appearance.TextOptions.HAlignment);
-            if (p.MaxLength > 0) MaxLength = p.MaxLength;
         }
         protected override void OnReadOnlyChanged(EventArgs e)
         {
@@ -441,7 +428,7 @@ namespace DevExpress.XtraEditors
             bool edit = (e.State & DrawItemState.ComboBoxEdit) != 0 || e.Index < 0;
             string text = e.Index >= 0 && e.Index < Items.Count ? ((Row)Items[e.Index]).Display : "";
             Color color = (e.State & DrawItemState.Selected) != 0 && !edit ? SystemColors.HighlightText : ForeColor;
-            if (e.Index < 0 || (edit && SelectedIndex < 0)) { text = Properties.NullText; color = SystemColors.GrayText; }
+            if (e.Index < 0 || (edit && SelectedIndex < 0)) { text = Properties.NullText; color = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : SystemColors.GrayText; }
             TextRenderer.DrawText(e.Graphics, text, e.Font ?? Font, e.Bounds, color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
         }
     }
@@ -517,7 +504,6 @@ namespace DevExpress.XtraEditors
         public object MenuManager { get; set; }
         public event EventHandler Toggled;
         public bool IsOn { get => Checked; set => Checked = value; }
-        public object EditValue { get => Checked; set => Checked = Convert.ToBoolean(value); }
         void UpdateText() => Text = Checked ? Properties.OnText : Properties.OffText;
         protected override void OnCheckedChanged(EventArgs e)
         {
@@ -543,10 +529,5 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(Plain(text), caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(Plain(text), caption, buttons, icon);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(Plain(text), caption, buttons, icon, defaultButton);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, Plain(text));
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, Plain(text), caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, Plain(text), caption, buttons);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, Plain(text), caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, Plain(text), caption, buttons, icon, defaultButton);
     }
 }

@@ -49,7 +49,6 @@ namespace DevExpress.XtraGrid
         public ViewCollection ViewCollection { get; } = new ViewCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public object MenuManager { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
 
         /// <summary>A DataTable, DataView or list; null clears the grid. The view's columns are kept and applied.</summary>
         public new object DataSource
@@ -154,19 +153,11 @@ namespace DevExpress.XtraGrid
     public class ControlNavigator
     {
         public Padding Margin { get; set; }
-        public bool Visible { get; set; }
     }
 }
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public class OptionsColumn
-    {
-        public bool AllowEdit { get; set; } = true;
-        public bool ReadOnly { get; set; }
-        public bool AllowSort { get; set; } = true;
-    }
-
     public class GridColumn
     {
         string _fieldName = "", _caption = "", _name = "";
@@ -187,7 +178,6 @@ namespace DevExpress.XtraGrid.Columns
         public int MinWidth { get => _minWidth; set { _minWidth = value; OnChanged(); } }
         public int MaxWidth { get => _maxWidth; set { _maxWidth = value; OnChanged(); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public string GetCaption() => string.IsNullOrEmpty(Caption) ? FieldName : Caption;
         void OnChanged() => View?.OnChanged();
     }
@@ -201,13 +191,10 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn this[int index] => _list[index];
         /// <summary>The column with this FieldName (or Name); null when there is none.</summary>
         public GridColumn this[string fieldName] =>
-            _list.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase))
+            _list.FirstOrDefault(c => c.FieldName == fieldName)
             ?? _list.FirstOrDefault(c => c.Name.Length > 0 && c.Name == fieldName);
         public int IndexOf(GridColumn column) => _list.IndexOf(column);
         public GridColumn Add(GridColumn column) { column.View = _view; _list.Add(column); _view.OnChanged(); return column; }
-        public GridColumn Add() => Add(new GridColumn());
-        public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public GridColumn AddField(string fieldName) => Add(new GridColumn { FieldName = fieldName });
         public GridColumn AddVisible(string fieldName) => AddVisible(fieldName, "");
         public GridColumn AddVisible(string fieldName, string caption)
         {
@@ -255,29 +242,22 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
-        public bool ShowFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
     }
     public class GridOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool MultiSelect { get; set; }
     }
     public class GridOptionsBehavior
     {
         /// <summary>Accepted; the stand-in grid is always read-only.</summary>
         public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
     }
     public class GridViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        internal IEnumerable<AppearanceObject> All => new[] { Row, HeaderPanel, FooterPanel, FocusedRow };
+        internal IEnumerable<AppearanceObject> All => new[] { Row, HeaderPanel, FooterPanel };
     }
 
     public class ColumnHeaderCustomDrawEventArgs : EventArgs
@@ -286,7 +266,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumn Column { get; }
         /// <summary>Info.Caption is the header text; a handler may change it.</summary>
         public HeaderObjectInfoArgs Info { get; }
-        public bool Handled { get; set; }
     }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 
@@ -294,7 +273,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         ColumnHeaderCustomDrawEventHandler _customDraw;
         public GridView() { Columns = new GridColumnCollection(this); foreach (var a in Appearance.All) a.Changed += (s, e) => OnChanged(); }
-        public GridView(GridControl grid) : this() { GridControl = grid; }
         public GridColumnCollection Columns { get; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
@@ -345,14 +323,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (cell != null) g.CurrentCell = cell;
             }
         }
-        public object GetRow(int rowHandle)
+        object GetRow(int rowHandle)
         {
             var g = GridControl;
             return g != null && rowHandle >= 0 && rowHandle < g.Rows.Count ? g.Rows[rowHandle].DataBoundItem : null;
         }
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column?.FieldName);
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
@@ -360,6 +337,5 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (item == null || string.IsNullOrEmpty(fieldName)) return null;
             return TypeDescriptor.GetProperties(item).Find(fieldName, true)?.GetValue(item);
         }
-        public void RefreshData() => GridControl?.Refresh();
     }
 }

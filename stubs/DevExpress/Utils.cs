@@ -9,7 +9,6 @@ namespace DevExpress.Utils
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum DefaultBoolean { True, False, Default }
 
     public class AppearanceOptions
     {
@@ -18,7 +17,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -29,10 +27,7 @@ namespace DevExpress.Utils
         internal TextOptions(AppearanceObject owner) { _owner = owner; }
         public HorzAlignment HAlignment { get => _h; set { _h = value; _owner.Options.UseTextOptions = true; _owner.OnChanged(); } }
         public VertAlignment VAlignment { get => _v; set { _v = value; _owner.Options.UseTextOptions = true; _owner.OnChanged(); } }
-        public WordWrap WordWrap { get; set; }
     }
-
-    public enum WordWrap { Default, Wrap, NoWrap }
 
     /// <summary>Font and colours of one element; Changed tells the owning control to apply them.</summary>
     public class AppearanceObject
@@ -88,7 +83,6 @@ namespace DevExpress.Utils
         Image _image;
         public event EventHandler Changed;
         public Image Image { get => _image; set { _image = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public Size ImageSize { get; set; }
     }
 }
 

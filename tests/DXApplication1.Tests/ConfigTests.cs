@@ -21,7 +21,7 @@ namespace DXApplication1.Tests
                     FrmMain main = Ui.Login("Tester");
                     IniFile ini = new IniFile(Ui.IniPath);
 
-                    WeighingOrderTests.Dialog<FrmConfig>(() => Ui.Get<BarButtonItem>(main, "btnMachineCfg").PerformClick(), form =>
+                    Ui.Dialog<FrmConfig>(() => Ui.Get<BarButtonItem>(main, "btnMachineCfg").PerformClick(), form =>
                     {
                         Assert.Equal(ini.IniReadValue("DATABASE", "offline"), Ui.Get<TextEdit>(form, "teOffline").Text);
                         Ui.Get<TextEdit>(form, "tePort").Text = "/tmp/ttyConfigTest";

@@ -129,7 +129,7 @@ namespace DXApplication1.Tests
 
         internal static void Send(string reading)
         {
-            Process.Start(new ProcessStartInfo("bash", "stubs/scale/send.sh '" + reading + "'") { UseShellExecute = false }).WaitForExit();
+            Process.Start(new ProcessStartInfo("bash", $"'{Environment.GetEnvironmentVariable("SCALE_SEND")}' '{reading}'") { UseShellExecute = false }).WaitForExit();
         }
 
         [Fact]

@@ -125,6 +125,26 @@ namespace DXApplication1.Tests
             return main;
         }
 
+        /// <summary>Runs open (which shows a modal T) and acts on the dialog once it is shown, then closes it.</summary>
+        public static void Dialog<T>(Action open, Action<T> act) where T : Form
+        {
+            Exception error = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                timer.Stop();
+                try { act(form); }
+                catch (Exception exception) { error = exception; }
+                form.Close();
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         private static FieldInfo Member(Type type, string name)
         {
             for (; type != null; type = type.BaseType)

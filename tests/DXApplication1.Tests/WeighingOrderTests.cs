@@ -15,25 +15,6 @@ namespace DXApplication1.Tests
         /// Opens a modal dialog with open() and, once it is shown, runs act on it inside its modal
         /// loop, then closes it; open() returns after the close, as in the program.
         /// </summary>
-        internal static void Dialog<T>(Action open, Action<T> act) where T : Form
-        {
-            Exception error = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (form == null || !form.Visible) return;
-                timer.Stop();
-                try { act(form); }
-                catch (Exception exception) { error = exception; }
-                form.Close();
-            };
-            timer.Start();
-            open();
-            timer.Dispose();
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-        }
-
         static int Vehicle(string plate, int payload)
         {
             return Db.Insert("Tbl_Waste_Management_Vehicles_Information", "vehicle_plate, payload_capacity, contractor_id", $"N'{plate}', {payload}, 3");
@@ -62,7 +43,7 @@ namespace DXApplication1.Tests
                 int vehicle = Vehicle("51A-111", 5000);
                 FrmMain main = Ui.Login("Tester");
 
-                Dialog<FrmWeighingOrder>(() => Ui.Get<SimpleButton>(main, "btnAddWeighingOrder").PerformClick(), form =>
+                Ui.Dialog<FrmWeighingOrder>(() => Ui.Get<SimpleButton>(main, "btnAddWeighingOrder").PerformClick(), form =>
                 {
                     Choose(form, "slueWeighingType", 2);
                     Choose(form, "slueFactory", 1);
@@ -104,7 +85,7 @@ namespace DXApplication1.Tests
                     $"'{day}-30B222-01', 1, 2, {vehicleA}, 2, '{Db.Today}'");
                 FrmMain main = Ui.Login("Tester");
 
-                Dialog<FrmWeighingOrder>(() => Ui.Get<BarItem>(main, "bsiWeighingOrderDefine").PerformClick(), form =>
+                Ui.Dialog<FrmWeighingOrder>(() => Ui.Get<BarItem>(main, "bsiWeighingOrderDefine").PerformClick(), form =>
                 {
                     Choose(form, "slueWeighingOrder", pkid);
                     Assert.Equal(vehicleA, Conv.atoi32(Ui.Get<SearchLookUpEdit>(form, "slueVehicle").EditValue));
@@ -130,8 +111,9 @@ namespace DXApplication1.Tests
             {
                 FrmMain main = Ui.Login("Tester");
                 int before = Orders("1 = 1").Rows.Count;
+                Ui.Messages.Clear();
 
-                Dialog<FrmWeighingOrder>(() => Ui.Get<SimpleButton>(main, "btnAddWeighingOrder").PerformClick(), form =>
+                Ui.Dialog<FrmWeighingOrder>(() => Ui.Get<SimpleButton>(main, "btnAddWeighingOrder").PerformClick(), form =>
                 {
                     Choose(form, "slueWeighingType", 2);
                     Choose(form, "slueFactory", 1);
