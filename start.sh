@@ -9,7 +9,7 @@ mkdir -p data/db
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 data/db db/schema.sql > data/sql.log 2>&1 &
 sql=$!
 shim=$(stubs/scale/start.sh)
-trap 'kill $sql 2> /dev/null; stubs/scale/stop.sh' EXIT
+trap "kill $sql 2> /dev/null; $PWD/stubs/scale/stop.sh" EXIT
 for i in $(seq 100); do grep -q listening data/sql.log && break; sleep 0.2; done
 cd src/bin/Debug/net48
 MONO_IOMAP=all LD_PRELOAD=$shim mono DXApplication1.exe

@@ -708,3 +708,147 @@ BEGIN
     SELECT @pkid AS pkid;
 END
 GO
+
+-- =============================================================================
+-- Search and report windows (FrmShow, FrmReportByFilter, FrmReportCompare,
+-- FrmInputWeightData). FrmShow lists the orders with sp_GetWeighingOrderDataSelect
+-- and their weighings with sp_GetDataWaste; FrmReportDashboard shows a day with
+-- sp_GetDataDashboardByDay. Receiving is weighing type 1 (INPUT), anything else
+-- is delivering; days are passed as 'yyyy-MM-dd' and compared with the day of
+-- the weighing's created_at.
+-- =============================================================================
+
+-- FrmReportByFilter: per waste code and direction, the number of weighings and
+-- their total net weight between two days (both included).
+CREATE PROCEDURE sp_GetReportByFilter
+    @dateFrom NVARCHAR(30),
+    @dateTo NVARCHAR(30)
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT CASE WHEN wi.weighing_type_id = 1 THEN N'NHAN' ELSE N'GIAO' END AS weighing_type_name,
+           wc.waste_code,
+           wc.waste_name_internal,
+           COUNT(wd.pkid) AS number_of_weighings,
+           SUM(wd.net_weight) AS net_weight
+    FROM Tbl_Waste_Management_Waste_Data wd
+    JOIN Tbl_Waste_Management_Waste_Information wi ON wd.waste_id = wi.pkid
+    LEFT JOIN Tbl_Waste_Management_Waste_Code_Information wc ON wi.waste_code_id = wc.pkid
+    WHERE wd.is_use = 1
+      AND CAST(wd.created_at AS DATE) >= CAST(@dateFrom AS DATE)
+      AND CAST(wd.created_at AS DATE) <= CAST(@dateTo AS DATE)
+    GROUP BY wi.weighing_type_id, wi.waste_code_id, wc.waste_code, wc.waste_name_internal
+    ORDER BY wi.weighing_type_id, wc.waste_code;
+END
+GO
+
+-- FrmReportCompare: per waste code, the net weight received against the net
+-- weight delivered between two days (both included), and the balance.
+CREATE PROCEDURE sp_GetReportCompare
+    @dateFrom NVARCHAR(30),
+    @dateTo NVARCHAR(30)
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT wc.waste_code,
+           wc.waste_name_internal,
+           SUM(CASE WHEN wi.weighing_type_id = 1 THEN wd.net_weight ELSE 0 END) AS input_weight,
+           SUM(CASE WHEN wi.weighing_type_id = 1 THEN 0 ELSE wd.net_weight END) AS output_weight,
+           SUM(CASE WHEN wi.weighing_type_id = 1 THEN wd.net_weight ELSE 0 - wd.net_weight END) AS balance_weight
+    FROM Tbl_Waste_Management_Waste_Data wd
+    JOIN Tbl_Waste_Management_Waste_Information wi ON wd.waste_id = wi.pkid
+    LEFT JOIN Tbl_Waste_Management_Waste_Code_Information wc ON wi.waste_code_id = wc.pkid
+    WHERE wd.is_use = 1
+      AND CAST(wd.created_at AS DATE) >= CAST(@dateFrom AS DATE)
+      AND CAST(wd.created_at AS DATE) <= CAST(@dateTo AS DATE)
+    GROUP BY wi.waste_code_id, wc.waste_code, wc.waste_name_internal
+    ORDER BY wc.waste_code;
+END
+GO
+
+-- FrmInputWeightData: the weighings of one weighing method (6, CÂN TỪ TRẠM
+-- CÂN, which FrmMain saves with zero weights), newest first.
+CREATE PROCEDURE sp_GetWeighbridgeData
+    @weighingMethodId INT
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT wd.pkid,
+           wd.created_at,
+           o.weighing_order_name,
+           wi.waste_qr_code,
+           wc.waste_name_internal,
+           c.contractor_name,
+           wd.gross_weight,
+           wd.tare_weight,
+           wd.net_weight
+    FROM Tbl_Waste_Management_Waste_Data wd
+    JOIN Tbl_Waste_Management_Waste_Information wi ON wd.waste_id = wi.pkid
+    LEFT JOIN Tbl_Waste_Management_Waste_Code_Information wc ON wi.waste_code_id = wc.pkid
+    LEFT JOIN Tbl_Waste_Management_Weighing_Orders o ON wd.weighing_order_id = o.pkid
+    LEFT JOIN Tbl_Waste_Management_Contractors_Information c ON wi.contractor_id = c.pkid
+    WHERE wi.weighing_method_id = @weighingMethodId AND wd.is_use = 1
+    ORDER BY wd.pkid DESC;
+END
+GO
+
+-- FrmInputWeightData: writes the weighbridge's gross and tare, and their
+-- difference as net, to one weighing, and adds the change of its net weight to
+-- the daily total of the weighing's day, keyed as FrmMain.SaveData keys it
+-- (inserted when there is none). @isOffline = 1 flags that total for upload
+-- again, as SaveData does in OFFLINE mode. Ends with the saved weighing.
+CREATE PROCEDURE sp_SaveWeighbridgeData
+    @wasteDataId INT,
+    @grossWeight DECIMAL(18,2),
+    @tareWeight DECIMAL(18,2),
+    @isOffline INT
+AS
+BEGIN
+    SET NOCOUNT ON;
+    UPDATE Tbl_Waste_Management_Weighing_Compound
+    SET net_weight = ISNULL(net_weight, 0) + @grossWeight - @tareWeight
+            - (SELECT ISNULL(w.net_weight, 0) FROM Tbl_Waste_Management_Waste_Data w WHERE w.pkid = @wasteDataId),
+        is_upload = CASE WHEN @isOffline = 1 THEN 0 ELSE is_upload END,
+        update_at = GETDATE()
+    WHERE pkid = (SELECT TOP 1 cp.pkid
+                  FROM Tbl_Waste_Management_Waste_Data wd
+                  JOIN Tbl_Waste_Management_Waste_Information wi ON wd.waste_id = wi.pkid
+                  JOIN Tbl_Waste_Management_Waste_Code_Information wc ON wi.waste_code_id = wc.pkid
+                  JOIN Tbl_Waste_Management_Weighing_Compound cp ON cp.waste_code_id = wi.waste_code_id
+                       AND cp.treatment_id = wc.treatment_id
+                       AND cp.weighing_type_id = wi.weighing_type_id
+                       AND cp.characteristic_id = wc.characteristic_id
+                       AND cp.classification_id = wc.classification_id
+                       AND cp.dashboard_column_id = wc.dashboard_column_id
+                       AND cp.category_id = wc.category_id
+                       AND CAST(cp.compound_date AS DATE) = CAST(wd.created_at AS DATE)
+                  WHERE wd.pkid = @wasteDataId
+                  ORDER BY cp.pkid);
+
+    INSERT INTO Tbl_Waste_Management_Weighing_Compound (net_weight, waste_code_id, category_id, treatment_id, weighing_type_id, characteristic_id, classification_id, dashboard_column_id, compound_date, update_at)
+    SELECT @grossWeight - @tareWeight - ISNULL(wd.net_weight, 0), wi.waste_code_id, wc.category_id, wc.treatment_id,
+           wi.weighing_type_id, wc.characteristic_id, wc.classification_id, wc.dashboard_column_id, CAST(wd.created_at AS DATE), GETDATE()
+    FROM Tbl_Waste_Management_Waste_Data wd
+    JOIN Tbl_Waste_Management_Waste_Information wi ON wd.waste_id = wi.pkid
+    JOIN Tbl_Waste_Management_Waste_Code_Information wc ON wi.waste_code_id = wc.pkid
+    WHERE wd.pkid = @wasteDataId
+      AND NOT EXISTS (SELECT cp.pkid FROM Tbl_Waste_Management_Weighing_Compound cp
+                      WHERE cp.waste_code_id = wi.waste_code_id
+                        AND cp.treatment_id = wc.treatment_id
+                        AND cp.weighing_type_id = wi.weighing_type_id
+                        AND cp.characteristic_id = wc.characteristic_id
+                        AND cp.classification_id = wc.classification_id
+                        AND cp.dashboard_column_id = wc.dashboard_column_id
+                        AND cp.category_id = wc.category_id
+                        AND CAST(cp.compound_date AS DATE) = CAST(wd.created_at AS DATE));
+
+    UPDATE Tbl_Waste_Management_Waste_Data
+    SET gross_weight = @grossWeight,
+        tare_weight = @tareWeight,
+        net_weight = @grossWeight - @tareWeight,
+        update_at = GETDATE()
+    WHERE pkid = @wasteDataId;
+
+    SELECT pkid, gross_weight, tare_weight, net_weight FROM Tbl_Waste_Management_Waste_Data WHERE pkid = @wasteDataId;
+END
+GO

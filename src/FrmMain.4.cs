@@ -689,7 +689,6 @@ namespace DXApplication1
             this.bsiExcelDashboard.ItemAppearance.Pressed.Font = new System.Drawing.Font("Roboto Condensed", 9.75F);
             this.bsiExcelDashboard.ItemAppearance.Pressed.Options.UseFont = true;
             this.bsiExcelDashboard.Name = "bsiExcelDashboard";
-            this.bsiExcelDashboard.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.bsiExcelDashboard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bsiExcelDashboard_ItemClick);
             // 
             // barSubItem4
@@ -2124,7 +2123,6 @@ namespace DXApplication1
             this.btnHoldScan.Size = new System.Drawing.Size(81, 27);
             this.btnHoldScan.TabIndex = 6;
             this.btnHoldScan.Text = "Tái sử dụng";
-            this.btnHoldScan.Visible = false;
             this.btnHoldScan.Click += new System.EventHandler(this.btnHoldScan_Click);
             // 
             // btnClearScan

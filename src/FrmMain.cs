@@ -270,10 +270,10 @@ namespace DXApplication1
 
         private void timerCaculator_Tick(object sender, EventArgs e)
         {
-            // The station-weighing method and an empty method are skipped, so for them this timer
-            // leaves btnSubmit as other code set it. For every other method, Submit follows
-            // whether the net weight is above zero.
-            if (teWeighingMethod.Text != "" && teWeighingMethod.Text != "CÂN TỪ TRẠM CÂN")
+            // The station-weighing method, an empty method and the pack-weight step are skipped,
+            // so for them this timer leaves btnSubmit as other code set it. For every other
+            // method, Submit follows whether the net weight is above zero.
+            if (teWeighingMethod.Text != "" && teWeighingMethod.Text != "CÂN TỪ TRẠM CÂN" && btnSubmit.Text != "Chốt KL bao bì")
             {
                 if (Conv.atodec(teNetWeight.Text) > 0)
                 {

@@ -17,12 +17,6 @@ namespace DXApplication1.Tests
     {
         static readonly string Day = DateTime.Now.ToString("yyyyMMdd");
 
-        public DocumentTests()
-        {
-            // The settings row's paths are relative: the program runs from its own folder.
-            Environment.CurrentDirectory = Ui.ExeFolder;
-        }
-
         /// <summary>A delivery order to Thuận Thành with the given weighings (QR code, net weight).</summary>
         static string Order(string plate, params (string qr, decimal net)[] weighings)
         {

@@ -99,7 +99,7 @@ namespace DXApplication1.Tests
             {
                 Assert.False(msSQL.TestConnection());
                 Assert.Equal(0, msSQL.ExecuteDataTable("SELECT * FROM Tbl_Waste_Management_Weighing_Types").Rows.Count);
-                Assert.Equal(0, msSQL.ExecuteDataSetSP("sp_GetDataWaste", "weighingOrderId", 1).Tables.Count);
+                Assert.Empty(msSQL.ExecuteDataSetSP("sp_GetDataWaste", "weighingOrderId", 1).Tables);
                 Assert.Null(msSQL.ExecuteScalar("SELECT COUNT(pkid) FROM Tbl_Waste_Management_Weighing_Types"));
                 Assert.False(msSQL.ExecuteNonQuery("UPDATE Tbl_Waste_Management_Weighing_Types SET update_at = update_at"));
             });

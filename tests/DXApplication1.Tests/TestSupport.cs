@@ -35,6 +35,8 @@ namespace DXApplication1.Tests
             ini.IniWriteValue("DATABASE", "online", $"Data Source=127.0.0.1,{port};Initial Catalog=WasteManagement;User ID=sa;Password=test;Connect Timeout=3");
             ini.IniWriteValue("SERIAL", "port", Environment.GetEnvironmentVariable("SCALE_PORT") ?? "/tmp/ttyScale");
             Common.msSQL.InitGlobalVarial(0);
+            // The settings row's paths are relative: the program runs from its own folder.
+            Environment.CurrentDirectory = ExeFolder;
             Thread thread = new Thread(() =>
             {
                 // Closes each message box the code shows with the reply the test chose.
@@ -128,13 +130,14 @@ namespace DXApplication1.Tests
         /// <summary>Runs open (which shows a modal T) and acts on the dialog once it is shown, then closes it.</summary>
         public static void Dialog<T>(Action open, Action<T> act) where T : Form
         {
-            Exception error = null;
+            Exception error = new InvalidOperationException(typeof(T).Name + " was not shown");
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault();
                 if (form == null || !form.Visible) return;
                 timer.Stop();
+                error = null;
                 try { act(form); }
                 catch (Exception exception) { error = exception; }
                 form.Close();
