@@ -128,7 +128,6 @@ namespace DevExpress.XtraBars
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowQuickCustomization { get; set; } = true;
-        public event ItemClickEventHandler ItemClick;
 
         /// <summary>The form (or container) the bars are shown on.</summary>
         public Control Form
@@ -136,18 +135,11 @@ namespace DevExpress.XtraBars
             get => _form;
             set { _form = value; if (_init == 0) Build(); }
         }
-        /// <summary>The MenuStrip made from the main menu bar (null before the bars are built).</summary>
-        public MenuStrip MenuStrip => _strips.OfType<MenuStrip>().FirstOrDefault();
-        /// <summary>The StatusStrip made from the status bar (null before the bars are built).</summary>
-        public StatusStrip StatusStrip => _strips.OfType<StatusStrip>().FirstOrDefault();
-        /// <summary>Every strip made from the bars, in the order of Bars.</summary>
-        public IReadOnlyList<ToolStrip> Strips => _strips;
 
         public void BeginInit() => _init++;
         public void EndInit() { if (_init > 0) _init--; if (_init == 0) Build(); }
 
         internal void LayoutChanged() { if (_built && _init == 0) Build(); }
-        internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
 
         void Clear()
         {
@@ -271,9 +263,6 @@ namespace DevExpress.XtraBars
         public BorderStyles Border { get; set; }
         public event ItemClickEventHandler ItemClick;
 
-        /// <summary>The menu items or status labels showing this item (empty until the manager builds its bars).</summary>
-        public IReadOnlyList<ToolStripItem> ToolStripItems => _views;
-
         /// <summary>Raises ItemClick as a click on the item does; nothing happens while the item is disabled or hidden.</summary>
         public void PerformClick()
         {
@@ -285,7 +274,6 @@ namespace DevExpress.XtraBars
         {
             var e = new ItemClickEventArgs(this, link);
             ItemClick?.Invoke((object)Manager ?? this, e);
-            Manager?.RaiseItemClick(e);
         }
 
         internal void AttachView(ToolStripItem t) { _views.Add(t); Apply(t); }

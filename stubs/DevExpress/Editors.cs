@@ -1,5 +1,5 @@
 // Stand-in for DevExpress WinForms, written for this program: DevExpress.XtraEditors (form,
-// button, text, combo, lookup, date, toggle and group controls, message box), built on the
+// button, text, combo, lookup, toggle and group controls, message box), built on the
 // nearest System.Windows.Forms controls, with their Controls and Repository namespaces.
 using System;
 using System.Collections;
@@ -49,14 +49,6 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class MaskProperties
-    {
-        public string EditMask { get; set; } = "";
-        public MaskType MaskType { get; set; }
-        public bool UseMaskAsDisplayFormat { get; set; }
-    }
-    public enum MaskType { None, DateTime, Numeric, RegEx, Simple }
-
     /// <summary>The Properties object of an editor. ReadOnly and the appearances are applied by the owner.</summary>
     public class RepositoryItem : ISupportInitialize
     {
@@ -77,7 +69,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get => _readOnly; set { if (_readOnly != value) { _readOnly = value; OnChanged(); } } }
         public string NullText { get => _nullText; set { _nullText = value ?? ""; OnChanged(); } }
         public bool AutoHeight { get; set; } = true;
-        public MaskProperties Mask { get; } = new MaskProperties();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public void BeginInit() { }
@@ -110,7 +101,6 @@ namespace DevExpress.XtraEditors.Repository
         public GridView PopupView { get => _view; set => View = value; }
     }
 
-    public class RepositoryItemDateEdit : RepositoryItem { }
 
     public class RepositoryItemToggleSwitch : RepositoryItem
     {
@@ -431,65 +421,6 @@ namespace DevExpress.XtraEditors
             if (e.Index < 0 || (edit && SelectedIndex < 0)) { text = Properties.NullText; color = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : SystemColors.GrayText; }
             TextRenderer.DrawText(e.Graphics, text, e.Font ?? Font, e.Bounds, color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
         }
-    }
-
-    /// <summary>A DateTimePicker; EditValue is the DateTime, or null (shown empty); DateTime is MinValue then.</summary>
-    public class DateEdit : DateTimePicker
-    {
-        bool _null;
-        public DateEdit()
-        {
-            Format = DateTimePickerFormat.Custom;
-            ApplyFormat();
-            Properties.Changed += (s, e) => { EditorAppearance.Apply(this, Properties.Appearance); ApplyFormat(); };
-        }
-        public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
-        public object MenuManager { get; set; }
-        public event EventHandler EditValueChanged;
-        string Fmt
-        {
-            get
-            {
-                var p = Properties;
-                if (!string.IsNullOrEmpty(p.DisplayFormat.FormatString)) return p.DisplayFormat.FormatString;
-                if (p.Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(p.Mask.EditMask)) return p.Mask.EditMask;
-                return "yyyy-MM-dd";
-            }
-        }
-        void ApplyFormat() => CustomFormat = _null ? " " : Fmt;
-        public object EditValue
-        {
-            get => _null ? null : (object)Value;
-            set
-            {
-                if (value == null || value is DBNull || (value is string s && s.Length == 0))
-                {
-                    if (_null) return;
-                    _null = true; ApplyFormat(); EditValueChanged?.Invoke(this, EventArgs.Empty);
-                    return;
-                }
-                DateTime = Convert.ToDateTime(value);
-            }
-        }
-        public DateTime DateTime
-        {
-            get => _null ? DateTime.MinValue : Value;
-            set
-            {
-                bool wasNull = _null;
-                _null = false; ApplyFormat();
-                var v = value < MinDate ? MinDate : value > MaxDate ? MaxDate : value;
-                if (Value != v) Value = v;
-                else if (wasNull) EditValueChanged?.Invoke(this, EventArgs.Empty);
-            }
-        }
-        protected override void OnValueChanged(EventArgs e)
-        {
-            if (_null) { _null = false; ApplyFormat(); }
-            base.OnValueChanged(e);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
-        public new string Text { get => _null ? "" : base.Text; set => base.Text = value; }
     }
 
     /// <summary>A CheckBox drawn as a switch: IsOn is Checked, Toggled is raised when it changes.</summary>

@@ -23,7 +23,6 @@ namespace DevExpress.XtraGrid
         public const int InvalidRowHandle = int.MinValue;
         BaseView _mainView;
         bool _applying;
-        int _lastRow = InvalidRowHandle;
 
         public GridControl()
         {
@@ -84,16 +83,6 @@ namespace DevExpress.XtraGrid
             foreach (var c in fill) c.Width = Math.Max(c.MinimumWidth, (int)(avail * c.FillWeight / total));
         }
 
-        protected override void OnCurrentCellChanged(EventArgs e)
-        {
-            base.OnCurrentCellChanged(e);
-            int row = CurrentCell?.RowIndex ?? InvalidRowHandle;
-            if (row == _lastRow) return;
-            int prev = _lastRow;
-            _lastRow = row;
-            (MainView as GridView)?.RaiseFocusedRowChanged(prev, row);
-        }
-        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); (MainView as GridView)?.RaiseDoubleClick(e); }
 
         /// <summary>Applies the main view's appearance and columns to the DataGridView.</summary>
         internal void ApplyView()
@@ -225,13 +214,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnChanged() { if (_lock == 0 && GridControl?.MainView == this) GridControl.ApplyView(); }
     }
 
-    public class FocusedRowChangedEventArgs : EventArgs
-    {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
-        public int FocusedRowHandle { get; }
-    }
-    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -286,13 +268,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             add { _customDraw += value; OnChanged(); }
             remove { _customDraw -= value; OnChanged(); }
         }
-        public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event EventHandler DoubleClick;
 
         internal int NextVisibleIndex() => Columns.Where(c => c.Visible).Select(c => c.VisibleIndex + 1).DefaultIfEmpty(0).Max();
         internal void RaiseCustomDrawColumnHeader(GridColumn column, HeaderObjectInfoArgs info) => _customDraw?.Invoke(this, new ColumnHeaderCustomDrawEventArgs(column, info));
-        internal void RaiseFocusedRowChanged(int prev, int row) => FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, row));
-        internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
 
         /// <summary>Replaces the columns with one visible column per field of the grid's data source.</summary>
         public void PopulateColumns() => PopulateColumns(GridControl?.DataSource);

@@ -60,10 +60,10 @@ class Db
         }
     }
 
-    /// <summary>Runs a T-SQL batch; 'args' binds @names (sp_executesql).</summary>
-    public void Batch(string sql, Dictionary<string, object> args, Action<Result> emit)
+    /// <summary>Runs a T-SQL batch.</summary>
+    public void Batch(string sql, Action<Result> emit)
     {
-        lock (this) Run(sql, args, emit);
+        lock (this) Run(sql, null, emit);
     }
 
     /// <summary>Runs a stored procedure with the RPC's arguments (by name, or by position when unnamed).</summary>
@@ -109,8 +109,6 @@ class Db
                 });
                 emit(new Result());
             }
-            else if (st.Count > 2 && st[0].Is("DROP") && st[1].Is("PROC", "PROCEDURE"))
-                emit(Exec("DELETE FROM __procs WHERE name = @n", new() { ["@n"] = st[^1].T }));
             else if (Sql.Translate(st) is { } s)
             {
                 var r = Exec(s, args);

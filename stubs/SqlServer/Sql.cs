@@ -145,37 +145,25 @@ static class Sql
         _ => "TEXT",
     };
 
-    /// <summary>One T-SQL statement as SQLite SQL, or null for statements to ignore (SET ..., USE, PRINT).</summary>
+    /// <summary>One T-SQL statement as SQLite SQL, or null for statements to ignore (SET ...).</summary>
     public static string Translate(List<Tok> src)
     {
         var t = new List<Tok>(src);
-        if (t.Count == 0 || t[0].Is("SET", "USE", "PRINT", "GO")) return null;
+        if (t.Count == 0 || t[0].Is("SET", "GO")) return null;
         bool table = t.Count > 1 && t[0].Is("CREATE") && t[1].Is("TABLE"), identity = false;
         var returning = new List<Tok>();
         for (int i = 0; i < t.Count; i++)
         {
             var k = t[i];
-            if (k.K == 'p' && k.T.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) t[i] = R("last_insert_rowid()");
             if (k.T == "(" && i + 2 < t.Count && t[i + 1].Is("MAX") && t[i + 2].T == ")") { t.RemoveRange(i--, 3); continue; } // NVARCHAR(MAX)
             if (k.K != 'w') continue;
             bool call = i + 1 < t.Count && t[i + 1].T == "(";
-            int j = call ? Close(t, i + 1) : -1, c = call ? Find(t, i + 1, j, x => x.T == ",") : -1;
+            int j = call ? Close(t, i + 1) : -1;
             string w = k.T.ToUpperInvariant();
             switch (w)
             {
-                case "GETDATE" or "SYSDATETIME" when call: t.RemoveRange(i, j - i + 1); t.Insert(i, R(Now)); break;
-                case "CURRENT_TIMESTAMP": t[i] = R(Now); break;
-                case "SCOPE_IDENTITY" when call: t.RemoveRange(i, j - i + 1); t.Insert(i, R("last_insert_rowid()")); break;
+                case "GETDATE" when call: t.RemoveRange(i, j - i + 1); t.Insert(i, R(Now)); break;
                 case "ISNULL" when call: t[i] = R("ifnull"); break;
-                case "LEN" when call: t[i] = R("length"); break;
-                case "SUBSTRING" when call: t[i] = R("substr"); break;
-                case "LEFT" when call && c > 0: t.InsertRange(c + 1, [R("1"), R(",")]); t[i] = R("substr"); break;
-                case "RIGHT" when call && c > 0: t.Insert(j, R(")")); t.InsertRange(c + 1, [R("-"), R("(")]); t[i] = R("substr"); break;
-                case "YEAR" or "MONTH" or "DAY" when call:
-                    t.InsertRange(j + 1, [R("AS"), R("INTEGER"), R(")")]);
-                    t.InsertRange(i + 2, [R(w == "YEAR" ? "'%Y'" : w == "MONTH" ? "'%m'" : "'%d'"), R(",")]);
-                    t[i] = R("CAST ( strftime");
-                    break;
                 case "CAST" when call:
                     int a = -1; // the last AS at the call's own depth
                     for (int x = i + 2, d = 0; x < j; x++)
@@ -187,17 +175,6 @@ static class Sql
                     if (ct is "date" or "datetime") { t.RemoveRange(a, j - a); t[i] = R(ct); }
                     else { t.RemoveRange(a + 1, j - a - 1); t.Insert(a + 1, R(ct)); }
                     break;
-                case "CONVERT" when call && c > 0:
-                    int c2 = Find(t, c, j, x => x.T == ",");
-                    if (c2 > 0) t.RemoveRange(c2, j - c2); // style
-                    j = Close(t, i + 1);
-                    string cv = SqliteType(t.Skip(i + 2));
-                    if (cv is not ("date" or "datetime")) t.InsertRange(j, [R("AS"), R(cv)]);
-                    t.RemoveRange(i + 2, c - i - 1);
-                    t[i] = R(cv is "date" or "datetime" ? cv : "CAST");
-                    break;
-                case "WITH" when call && t[i + 2].Is("NOLOCK", "READUNCOMMITTED"): t.RemoveRange(i, j - i + 1); i--; break;
-                case "CLUSTERED" or "NONCLUSTERED": t.RemoveAt(i--); break;
                 case "SELECT": // SELECT [DISTINCT] TOP n | TOP (n) ... => SELECT ... LIMIT n
                     int p = i + 1 < t.Count && t[i + 1].Is("DISTINCT", "ALL") ? i + 2 : i + 1;
                     if (p + 1 >= t.Count || !t[p].Is("TOP")) break;

@@ -65,7 +65,7 @@ class Session(TcpClient client, int spid)
             case 0x12: Send(PreLogin()); return;
             case 0x10: Login(d, w); break;
             case 0x01:
-                try { db.Batch(Encoding.Unicode.GetString(d, Skip(d), d.Length - Skip(d)), null, r => w.Result(r, 0xFD)); }
+                try { db.Batch(Encoding.Unicode.GetString(d, Skip(d), d.Length - Skip(d)), r => w.Result(r, 0xFD)); }
                 catch (Exception e) { w.Error(e.Message); w.Done(0xFD, 2, 0, 0); }
                 break;
             case 0x03: Rpc(new Rd(d, Skip(d)), w); break;
@@ -118,7 +118,7 @@ class Session(TcpClient client, int spid)
         while (r.More)
         {
             int nl = r.U16();
-            string name = nl == 0xFFFF ? (r.U16() == 10 ? "sp_executesql" : "?") : r.Str(nl);
+            string name = nl == 0xFFFF ? "#" + r.U16() : r.Str(nl);
             r.U16(); // option flags
             var args = new List<(string Name, object Value)>();
             while (r.More && r.Peek < 0x80)
@@ -131,10 +131,7 @@ class Session(TcpClient client, int spid)
             if (more == 1) r.Skip(1); // batch separator
             try
             {
-                if (Regex.IsMatch(name, @"^(\[?dbo\]?\.)?\[?sp_executesql\]?$", RegexOptions.IgnoreCase))
-                    db.Batch((string)args[0].Value, args.Skip(2).ToDictionary(a => a.Name, a => a.Value, StringComparer.OrdinalIgnoreCase), x => w.Result(x, 0xFF));
-                else
-                    db.Call(name, args, x => w.Result(x, 0xFF));
+                db.Call(name, args, x => w.Result(x, 0xFF));
                 w.U8(0x79); w.B.Write(0); // RETURNSTATUS 0
                 w.Done(0xFE, more, 0xE0, 0);
             }
