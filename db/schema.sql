@@ -429,7 +429,7 @@ BEGIN
            wi.waste_code_id,
            wi.weighing_method_id,
            wc.waste_name_internal,
-           COALESCE(df.department_factory_name, dp.department_name) AS department_factory_name,
+           COALESCE(NULLIF(df.department_factory_name, N''), dp.department_name) AS department_factory_name,
            c.contractor_name,
            wm.weighing_method_name,
            wd.number_of_bars,
@@ -484,7 +484,7 @@ BEGIN
            wc.dashboard_column_id,
            dc.dashboard_column_name,
            wi.department_factory_id,
-           COALESCE(df.department_factory_name, dp.department_name) AS department_factory_name,
+           COALESCE(NULLIF(df.department_factory_name, N''), dp.department_name) AS department_factory_name,
            wi.contractor_id,
            c.contractor_name
     FROM Tbl_Waste_Management_Waste_Information wi

@@ -112,9 +112,29 @@ class Db
             else if (Sql.Translate(st) is { } s)
             {
                 var r = Exec(s, args);
+                if (r.Names != null) SumTypes(st, r);
                 r.Cmd = st[0].Is("SELECT") || r.Names != null && !st[0].Is("INSERT", "UPDATE", "DELETE") ? 0xC1 : st[0].Is("INSERT") ? 0xC3 : st[0].Is("DELETE") ? 0xC4 : st[0].Is("UPDATE") ? 0xC5 : 0;
                 emit(r);
             }
+        }
+    }
+
+    /// <summary>SQL Server types SUM over DECIMAL(p,s) columns as DECIMAL(38,s), where SQLite declares no type:
+    /// such result columns take that type, with the largest scale of the decimal columns the item reads.</summary>
+    void SumTypes(List<Tok> st, Result r)
+    {
+        var items = Sql.SelectItems(st);
+        if (items?.Count != r.Names.Length) return;
+        Dictionary<string, int> scales = null;
+        for (int i = 0; i < items.Count; i++)
+        {
+            if (r.Decl[i] != null || !items[i].Any(x => x.Is("SUM"))) continue;
+            scales ??= Exec("SELECT p.name, p.type FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table'", null).Rows
+                .Select(c => (Name: (string)c[0], M: Regex.Match((string)c[1], @"^(?:DECIMAL|NUMERIC)\b(?:\s*\(\s*\d+\s*(?:,\s*(\d+))?)?", RegexOptions.IgnoreCase)))
+                .Where(c => c.M.Success).GroupBy(c => c.Name, StringComparer.OrdinalIgnoreCase)
+                .ToDictionary(g => g.Key, g => g.Max(c => c.M.Groups[1].Success ? int.Parse(c.M.Groups[1].Value) : 0), StringComparer.OrdinalIgnoreCase);
+            var used = items[i].Where(x => x.K is 'w' or 'q' && scales.ContainsKey(x.T)).Select(x => scales[x.T]).ToList();
+            if (used.Count > 0) r.Decl[i] = $"DECIMAL(38,{used.Max()})";
         }
     }
 

@@ -133,6 +133,29 @@ static class Sql
         return -1;
     }
 
+    /// <summary>The items of the statement's outer SELECT list, each without its "AS alias"; null if it has none.</summary>
+    public static List<List<Tok>> SelectItems(List<Tok> t)
+    {
+        int s = -1;
+        for (int i = 0, d = 0; i < t.Count && s < 0; i++)
+            if (t[i].T == "(") d++;
+            else if (t[i].T == ")") d--;
+            else if (d == 0 && t[i].Is("SELECT")) s = i;
+        if (s < 0) return null;
+        int e = Find(t, s, t.Count, x => x.Is("FROM", "INTO", "WHERE", "GROUP", "ORDER", "UNION"));
+        var items = new List<List<Tok>> { new() };
+        for (int i = s + 1, d = 0; i < (e < 0 ? t.Count : e); i++)
+        {
+            if (t[i].T == "(") d++;
+            if (t[i].T == ")") d--;
+            if (d == 0 && t[i].T == ",") items.Add([]);
+            else items[^1].Add(t[i]);
+        }
+        foreach (var it in items)
+            if (it.Count > 2 && it[^2].Is("AS")) it.RemoveRange(it.Count - 2, 2);
+        return items;
+    }
+
     static Tok R(string s) => new(s, 'r');
     const string Now = "(datetime('now','localtime'))"; // in parentheses: also valid after DEFAULT
 

@@ -45,7 +45,8 @@ namespace DXApplication1.Tests
                 $"{waste}, {order}, N'Tự động', {net}, 0, {net}, 0, 0, '{at}', 1, 0, N'Tester'");
         }
 
-        static string Cell(object value) => value is string text ? text : Conv.atodec(value).ToString("0.##", CultureInfo.InvariantCulture);
+        /// <summary>A value as the grid shows it: decimals with their scale, as SQL Server types them.</summary>
+        static string Cell(object value) => Convert.ToString(value, CultureInfo.InvariantCulture);
 
         /// <summary>The grid's rows, each as its fields' values joined by '|'.</summary>
         static string[] Rows(Form form, params string[] fields)
@@ -88,7 +89,7 @@ namespace DXApplication1.Tests
                 Assert.Contains(order, orders);
 
                 lookup.EditValue = order;
-                Assert.Equal(new[] { "1|Phế thải RP-SHOW|100", "2|Phế thải RP-SHOW|200.5" }, Rows(form, "index_increment", "waste_name_internal", "net_weight"));
+                Assert.Equal(new[] { "1|Phế thải RP-SHOW|100.00", "2|Phế thải RP-SHOW|200.50" }, Rows(form, "index_increment", "waste_name_internal", "net_weight"));
                 Assert.Equal("300.5", Ui.Get<TextEdit>(form, "teWeightTotal").Text);
 
                 lookup.EditValue = empty;
@@ -111,7 +112,7 @@ namespace DXApplication1.Tests
             Ui.Run(() => Open<FrmReportByFilter>("bsiSearchByFilter", form =>
             {
                 Range(form, new DateTime(2030, 3, 9), new DateTime(2030, 3, 11));
-                Assert.Equal(new[] { "NHAN|RP-LOC|2|15.5", "GIAO|RP-LOC|1|7" }, Rows(form, "weighing_type_name", "waste_code", "number_of_weighings", "net_weight"));
+                Assert.Equal(new[] { "NHAN|RP-LOC|2|15.50", "GIAO|RP-LOC|1|7.00" }, Rows(form, "weighing_type_name", "waste_code", "number_of_weighings", "net_weight"));
 
                 Range(form, new DateTime(2030, 3, 8), new DateTime(2030, 3, 8));
                 Assert.Empty(Rows(form, "waste_code"));
@@ -131,7 +132,7 @@ namespace DXApplication1.Tests
             Ui.Run(() => Open<FrmReportCompare>("bsiReportCompare", form =>
             {
                 Range(form, new DateTime(2030, 4, 10), new DateTime(2030, 4, 10));
-                Assert.Equal(new[] { "RP-CB|42.5|15|27.5" }, Rows(form, "waste_code", "input_weight", "output_weight", "balance_weight"));
+                Assert.Equal(new[] { "RP-CB|42.50|15.00|27.50" }, Rows(form, "waste_code", "input_weight", "output_weight", "balance_weight"));
             }));
         }
 
@@ -172,14 +173,14 @@ namespace DXApplication1.Tests
                 Save(first, "1250.5", "250");
                 Assert.Equal(new[] { "Bạn có chắc chắn muốn lưu kết quả cân này" }, Ui.Messages);
                 Save(second, "800", "300");
-                Assert.Contains("Phế thải RP-TRAM|1250.5|250|1000.5", Rows(form, "waste_name_internal", "gross_weight", "tare_weight", "net_weight"));
+                Assert.Contains("Phế thải RP-TRAM|1250.50|250.00|1000.50", Rows(form, "waste_name_internal", "gross_weight", "tare_weight", "net_weight"));
             }));
 
             DataRow saved = Db.Query($"SELECT gross_weight, tare_weight, net_weight FROM Tbl_Waste_Management_Waste_Data WHERE pkid = {first}").Rows[0];
-            Assert.Equal(new[] { "1250.5", "250", "1000.5" }, saved.ItemArray.Select(Cell));
+            Assert.Equal(new[] { "1250.50", "250.00", "1000.50" }, saved.ItemArray.Select(Cell));
             DataTable day = Compound(code, "2030-05-02");
-            Assert.Equal(new[] { "1100.5|0" }, day.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(Cell))));
-            Assert.Equal(new[] { "500" }, Compound(code, "2030-05-03").Rows.Cast<DataRow>().Select(r => Cell(r["net_weight"])));
+            Assert.Equal(new[] { "1100.50|0" }, day.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(Cell))));
+            Assert.Equal(new[] { "500.00" }, Compound(code, "2030-05-03").Rows.Cast<DataRow>().Select(r => Cell(r["net_weight"])));
         }
 
         [Fact]
@@ -187,7 +188,7 @@ namespace DXApplication1.Tests
         {
             DateTime date = new DateTime(2031, 6, 15);
             Db.Exec("INSERT INTO Tbl_Waste_Management_Weighing_Compound (net_weight, dashboard_column_id, treatment_id, weighing_type_id, compound_date) VALUES " +
-                "(12.5, 1, 2, 1, '2031-06-15'), (7.5, 1, 2, 2, '2031-06-15'), (4, 3, 1, 1, '2031-06-15'), (50, 1, 2, 1, '2031-06-16')");
+                "(93.3, 1, 2, 1, '2031-06-15'), (150.5, 1, 2, 2, '2031-06-15'), (4, 3, 1, 1, '2031-06-15'), (50, 1, 2, 1, '2031-06-16')");
             string folder = Conv.atos(Db.Query("SELECT TOP 1 dashboard_path FROM Tbl_Waste_Management_General_Settings").Rows[0][0]);
             string file = Path.Combine(folder, "Daily_Waste_2031.xlsx");
             File.Delete(file);
@@ -195,7 +196,7 @@ namespace DXApplication1.Tests
             Ui.Run(() => Open<FrmReportDashboard>("bsiExcelDashboard", form =>
             {
                 Ui.Get<DateTimePicker>(form, "dtpDate").Value = date;
-                Assert.Equal(new[] { "Chất thải nguy hại|Đốt|20", "Phế liệu tái chế|Tái chế|4" }, Rows(form, "dashboard_column_name", "treatment_name", "net_weight"));
+                Assert.Equal(new[] { "Chất thải nguy hại|Đốt|243.80", "Phế liệu tái chế|Tái chế|4.00" }, Rows(form, "dashboard_column_name", "treatment_name", "net_weight"));
                 Ui.Messages.Clear();
                 Click(form, "btnExport");
                 Ui.Pump(100);
@@ -209,7 +210,7 @@ namespace DXApplication1.Tests
                 decimal Value(string column, string treatment) => Conv.atodec(sheet.Cells[row, Enumerable.Range(1, sheet.Dimension.End.Column)
                     .First(c => Conv.atos(sheet.Cells[4, c].Value) == column && Conv.atos(sheet.Cells[6, c].Value) == treatment)].Value);
                 Assert.Equal("2031", Conv.atos(sheet.Cells[3, 1].Value));
-                Assert.Equal(20m, Value("Chất thải nguy hại", "Đốt"));
+                Assert.Equal(243.8m, Value("Chất thải nguy hại", "Đốt"));
                 Assert.Equal(4m, Value("Phế liệu tái chế", "Tái chế"));
             }
         }

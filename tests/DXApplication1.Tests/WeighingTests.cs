@@ -100,7 +100,7 @@ namespace DXApplication1.Tests
         public void ReceivingSaveAddsTheWeighingTheDayTotalAndTheDashboardRow()
         {
             int department = Db.Insert("Tbl_Waste_Management_Department_Information", "department_name", "N'Phòng Sơn'");
-            int place = Db.Insert("Tbl_Waste_Management_Department_Factory_Information", "department_id, factory_id", $"{department}, 1");
+            int place = Db.Insert("Tbl_Waste_Management_Department_Factory_Information", "department_id, factory_id, department_factory_name", $"{department}, 1, N''");
             string qr = Waste("QR-W-NHAN", 1, 1, ", weight_pack_1, department_factory_id", $", 1.5, {place}");
             Ui.Run(() =>
             {
