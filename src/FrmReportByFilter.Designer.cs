@@ -156,7 +156,7 @@ namespace DXApplication1
         private System.Windows.Forms.DateTimePicker dtpTo;
         private DevExpress.XtraEditors.SimpleButton btnSearch;
         private System.Windows.Forms.GroupBox groupBox2;
-        private DevExpress.XtraGrid.GridControl gcMain;
+        protected DevExpress.XtraGrid.GridControl gcMain;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
     }
 }
