@@ -20,8 +20,13 @@ namespace DXApplication1
             {
                 try { return Convert.ToDecimal(value, CultureInfo.InvariantCulture); } catch { return 0; }
             }
+            // Text boxes show numbers in the machine's culture ("12,5" on a Vietnamese machine),
+            // while atos and the scale give "12.5": the machine's culture is tried first, then
+            // the invariant one, neither with thousands separators.
             decimal result;
-            return decimal.TryParse(atos(value).Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out result) ? result : 0;
+            string text = atos(value).Trim();
+            return decimal.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out result)
+                || decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
         }
 
         public static double atod(object value)

@@ -478,13 +478,13 @@ namespace DXApplication1
 
         /// <summary>
         /// Returns the text between the last two dashes of the order name, used as the plate
-        /// number. Example: "ORD-51A1234-2" gives "51A1234". With only one dash the result is
+        /// number. Example: "ORD-51A1234-2" gives "51A1234". With one dash or none the result is
         /// empty.
         /// </summary>
         public static string ExtractPlateNumber(string input)
         {
             int lastDashIndex = input.LastIndexOf('-');
-            int secondLastDashIndex = input.LastIndexOf('-', lastDashIndex - 1);
+            int secondLastDashIndex = lastDashIndex > 0 ? input.LastIndexOf('-', lastDashIndex - 1) : -1;
             if (secondLastDashIndex != -1)
             {
                 // The length is the distance between the two dashes less one, so neither dash is
@@ -568,9 +568,9 @@ namespace DXApplication1
         }
 
         /// <summary>
-        /// Like SetCellValue, but it matches cells that contain the marker anywhere. If the cell
-        /// has a comma, the text before the first comma is kept and the value follows ", ".
-        /// Example: "Place, *ngay*" with 12 becomes "Place, 12". Without a comma the whole cell is
+        /// Like SetCellValue, but it matches cells that contain the marker anywhere. If the marker
+        /// follows a comma, the text before the first comma is kept and the value follows ", ".
+        /// Example: "Place, *ngay*" with 12 becomes "Place, 12". Otherwise the whole cell is
         /// replaced.
         /// </summary>
         private void SetCellValueContains(ExcelWorksheet worksheet, string searchText, string newValue, bool toUpper = false, bool bold = false)
@@ -593,7 +593,7 @@ namespace DXApplication1
                         if (cellValue != null && cellValue.ToLower().Contains(searchText))
                         {
                             string modified;
-                            if (cellValue.Contains(","))
+                            if (cellValue.Contains(",") && !cellValue.Split(',')[0].ToLower().Contains(searchText))
                             {
                                 string[] parts = cellValue.Split(',');
                                 // Only parts[0] is kept. Text after the marker, or after a second

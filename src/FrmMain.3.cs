@@ -334,7 +334,7 @@ namespace DXApplication1
                                     // This marker makes the slot non-empty, so the next ticket
                                     // moves on to the following slot.
                                     worksheet.Cells[row, column].Value = "MELLETOR";
-                                    worksheet.Cells[row, column + 1].Value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                                    worksheet.Cells[row, column + 1].Value = DateTime.Now;
                                     worksheet.Cells[row, column + 1].Style.Numberformat.Format = "HH:mm:ss dd/MM/yyyy";
                                     worksheet.Cells[row + 1, column].Value = "Tên rác:";
                                     worksheet.Cells[row + 1, column + 1].Value = _wasteNameExternal;
@@ -473,7 +473,7 @@ namespace DXApplication1
             // The waste row and the compound update or insert are sent together as one batch, so
             // both run in a single ExecuteNonQuery call.
             string query = @"INSERT INTO Tbl_Waste_Management_Waste_Data (waste_id,weighing_order_id,caculator_type,gross_weight,tare_weight,net_weight,number_of_pallets,number_of_bars,created_at,is_use,trolley_id,operator_id) " +
-                $"VALUES({_wastePkidSelected},{_weighingOrderPkidSelected},N'{weightType}',{Conv.atodec(teGrossWeight.Text)},{Conv.atodec(teTareWeight.Text)},{Conv.atodec(teNetWeight.Text)},{Conv.atoi32(teNumberOfPallets.Text)},{Conv.atoi32(teNumberOfBars.Text)},'{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}',1,{_pkidTrolley},N'{Conv.atos(_userId).Replace("'", "''")}');";
+                FormattableString.Invariant($"VALUES({_wastePkidSelected},{_weighingOrderPkidSelected},N'{weightType}',{Conv.atodec(teGrossWeight.Text)},{Conv.atodec(teTareWeight.Text)},{Conv.atodec(teNetWeight.Text)},{Conv.atoi32(teNumberOfPallets.Text)},{Conv.atoi32(teNumberOfBars.Text)},'{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}',1,{_pkidTrolley},N'{Conv.atos(_userId).Replace("'", "''")}');");
 
             var packagingCompoundHandle = msSQL.ExecuteDataTable($"SELECT TOP 1 t2.*, t1.waste_code_id,t1.weighing_type_id,t1.pkid as pkidCompound FROM Tbl_Waste_Management_Waste_Information t1 LEFT JOIN Tbl_Waste_Management_Waste_Code_Information t2 ON t1.waste_code_id = t2.pkid  WHERE t1.pkid = {_wastePkidSelected}");
 
@@ -484,13 +484,13 @@ namespace DXApplication1
                 // is then added to, not duplicated.
                 DataTable weighingCompoundDT = msSQL.ExecuteDataTable("SELECT TOP 1 * FROM Tbl_Waste_Management_Weighing_Compound WHERE " +
                       $"waste_code_id = '{Conv.atos(packagingCompoundHandle.Rows[0]["waste_code_id"]).Replace("'", "''")}'" +
-                      $"AND treatment_id = {packagingCompoundHandle.Rows[0]["treatment_id"]}" +
-                      $"AND weighing_type_id = {packagingCompoundHandle.Rows[0]["weighing_type_id"]}" +
-                      $"AND characteristic_id = {packagingCompoundHandle.Rows[0]["characteristic_id"]}" +
-                      $"AND classification_id = {packagingCompoundHandle.Rows[0]["classification_id"]}" +
-                      $"AND dashboard_column_id = {packagingCompoundHandle.Rows[0]["dashboard_column_id"]}" +
+                      $"AND treatment_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["treatment_id"])}" +
+                      $"AND weighing_type_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["weighing_type_id"])}" +
+                      $"AND characteristic_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["characteristic_id"])}" +
+                      $"AND classification_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["classification_id"])}" +
+                      $"AND dashboard_column_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["dashboard_column_id"])}" +
                       $"AND compound_date = '{DateTime.Now.ToString("yyyy-MM-dd")}'" +
-                      $"AND category_id = {packagingCompoundHandle.Rows[0]["category_id"]}");
+                      $"AND category_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["category_id"])}");
 
                 if (weighingCompoundDT.Rows.Count > 0)
                 {
@@ -504,14 +504,14 @@ namespace DXApplication1
                     var idRecord = Conv.atoi32(weighingCompoundDT.Rows[0]["pkid"]);
 
                     query +=
-                        "UPDATE Tbl_Waste_Management_Weighing_Compound SET " + $"net_weight = {totalWeighing}," + forOfflineMode + $"update_at = '{DateTime.Now.ToString("yyyy-MM-dd")}' WHERE pkid = {idRecord}";
+                        "UPDATE Tbl_Waste_Management_Weighing_Compound SET " + FormattableString.Invariant($"net_weight = {totalWeighing},") + forOfflineMode + $"update_at = '{DateTime.Now.ToString("yyyy-MM-dd")}' WHERE pkid = {idRecord}";
                 }
                 else
                 {
                     query +=
                         $"INSERT INTO Tbl_Waste_Management_Weighing_Compound (net_weight,waste_code_id,category_id,treatment_id,weighing_type_id,characteristic_id,classification_id,dashboard_column_id,compound_date,update_at)" +
-                        $"VALUES({Conv.atodec(teNetWeight.Text)},'{Conv.atos(packagingCompoundHandle.Rows[0]["waste_code_id"]).Replace("'", "''")}',{packagingCompoundHandle.Rows[0]["category_id"]},{packagingCompoundHandle.Rows[0]["treatment_id"]}" +
-                        $",{packagingCompoundHandle.Rows[0]["weighing_type_id"]}, {packagingCompoundHandle.Rows[0]["characteristic_id"]},{packagingCompoundHandle.Rows[0]["classification_id"]},{packagingCompoundHandle.Rows[0]["dashboard_column_id"]},'{DateTime.Now.ToString("yyyy-MM-dd")}','{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}')";
+                        FormattableString.Invariant($"VALUES({Conv.atodec(teNetWeight.Text)},'{Conv.atos(packagingCompoundHandle.Rows[0]["waste_code_id"]).Replace("'", "''")}',{Conv.atoi32(packagingCompoundHandle.Rows[0]["category_id"])},{Conv.atoi32(packagingCompoundHandle.Rows[0]["treatment_id"])}") +
+                        $",{Conv.atoi32(packagingCompoundHandle.Rows[0]["weighing_type_id"])}, {Conv.atoi32(packagingCompoundHandle.Rows[0]["characteristic_id"])},{Conv.atoi32(packagingCompoundHandle.Rows[0]["classification_id"])},{Conv.atoi32(packagingCompoundHandle.Rows[0]["dashboard_column_id"])},'{DateTime.Now.ToString("yyyy-MM-dd")}','{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}')";
                 }
             }
 

@@ -385,9 +385,9 @@ namespace DXApplication1
             inputObject.parity = (System.IO.Ports.Parity)Enum.Parse(typeof(System.IO.Ports.Parity), ini.IniReadValue("SERIAL", "parity", "None"), true);
             inputObject.stopBits = (System.IO.Ports.StopBits)Enum.Parse(typeof(System.IO.Ports.StopBits), ini.IniReadValue("SERIAL", "stopBits", "One"), true);
 
-            // This handler is added on every call. FrmConfig_FormClosed calls this method again,
-            // so after each config dialog the same handler is attached once more and runs that
-            // many times per reading.
+            // FrmConfig_FormClosed calls this method again, so the handler is taken off before it
+            // is attached, and it runs once per reading.
+            scale1.DataReceived -= Scale1_DataReceived;
             scale1.DataReceived += Scale1_DataReceived;
             await scale1.StartProcessAsync(inputObject);
         }
@@ -603,6 +603,7 @@ namespace DXApplication1
             FrmWeighingOrder _frmWeighingOrder = new FrmWeighingOrder();
             _frmWeighingOrder.FormClosed += FrmWeighingOrder_FormClosed; // Đăng ký sự kiện
             _frmWeighingOrder.ShowDialog();
+            _frmWeighingOrder.Dispose();
         }
 
         private void FrmWeighingOrder_FormClosed(object sender, FormClosedEventArgs e)
@@ -617,6 +618,7 @@ namespace DXApplication1
             DefaultNS.FrmConfig _frmConfig = new DefaultNS.FrmConfig();
             _frmConfig.FormClosed += FrmConfig_FormClosed; // Đăng ký sự kiện
             _frmConfig.ShowDialog();
+            _frmConfig.Dispose();
         }
 
         private void FrmConfig_FormClosed(object sender, FormClosedEventArgs e)

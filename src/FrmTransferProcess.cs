@@ -49,7 +49,13 @@ namespace DXApplication1
         private void FrmTransferProcess_Shown(object sender, EventArgs e)
         {
             _isProcess = true;
-            _threadProcess = new Thread(() => ThreadProcess());
+            _threadProcess = new Thread(() =>
+            {
+                // Closing the window during a pass disposes it, and the pass's next Invoke
+                // throws: the worker ends there instead of taking the program down.
+                try { ThreadProcess(); }
+                catch (Exception) when (IsDisposed || !IsHandleCreated) { }
+            });
             _threadProcess.Start();
         }
 
@@ -309,20 +315,23 @@ namespace DXApplication1
                                     {
                                         // Reads the last three characters, with '-' removed, as a
                                         // number. For example, "...-05" gives "-05", then "05",
-                                        // then 5. Names shorter than three characters make
-                                        // Substring throw.
-                                        int number = Conv.atoi32(weighingOrderNameOffline.Substring(weighingOrderNameOffline.Length - 3).Replace("-", ""));
+                                        // then 5. A shorter name is read whole.
+                                        int number = Conv.atoi32(weighingOrderNameOffline.Substring(Math.Max(0, weighingOrderNameOffline.Length - 3)).Replace("-", ""));
                                         bool isChanged = false;
                                         updateQueries += String.Format($"UPDATE {tableName} SET {"is_upload"} = 1, update_at = '{DateTime.Now:yyyy-MM-dd HH:mm:ss}' WHERE pkid = {Conv.atoi32(offlineRow["pkid"])};");
                                         foreach (DataRow onlineRow in tableOnline.Rows)
                                         {
                                             string weighingOrderNameOnline = Conv.atos(onlineRow["weighing_order_name"]);
+                                            // A name of three characters or fewer has no prefix
+                                            // to match.
+                                            if (weighingOrderNameOnline.Length <= 3) continue;
                                             // Strips the last three characters of the online name
                                             // to get its prefix. For example, "A-03" gives "A".
                                             string weighingOrderNameOnlineFinish = weighingOrderNameOnline.Replace(weighingOrderNameOnline.Substring(weighingOrderNameOnline.Length - 3), "");
-                                            // One insert is queued for each online row whose
-                                            // prefix appears in the offline name. If no online row
-                                            // matches, the order is inserted under its own name.
+                                            // One insert is queued for the first (newest) online
+                                            // row whose prefix appears in the offline name. If no
+                                            // online row matches, the order is inserted under its
+                                            // own name.
                                             if (weighingOrderNameOffline.Contains(weighingOrderNameOnlineFinish))
                                             {
                                                 isChanged = true;
@@ -349,6 +358,7 @@ namespace DXApplication1
                                                 {
                                                     mappingIDWeighingOrder.Add(val1, val2);
                                                 }
+                                                break;
                                             }
                                         }
                                         if (!isChanged)
@@ -453,8 +463,8 @@ namespace DXApplication1
                                 {
                                     int newWeighingOrderId = 0;
                                     // The whole map is scanned and the last match wins. A weighing
-                                    // whose order is not in the map is sent with weighing_order_id
-                                    // 0.
+                                    // whose order is not in the map, or has no online pkid, stays
+                                    // pending.
                                     foreach (var pair in mappingIDWeighingOrder)
                                     {
                                         if (Conv.atoi32(offlineRow["weighing_order_id"]) == pair.Value.Item1)
@@ -462,6 +472,7 @@ namespace DXApplication1
                                             newWeighingOrderId = pair.Value.Item2;
                                         }
                                     }
+                                    if (newWeighingOrderId == 0) continue;
                                     var columnNames = string.Join(", ", tableOffline.Columns.Cast<DataColumn>().Select(col => col.ColumnName).Where(col => col != "pkid" && col != "is_upload"));
                                     var columnValuesOffline = string.Join(", ", tableOffline.Columns.Cast<DataColumn>().Where(col => col.ColumnName != "pkid" && col.ColumnName != "is_upload").Select(col =>
                                     {
@@ -475,8 +486,9 @@ namespace DXApplication1
                                     insertQueries += $"INSERT INTO {tableName} ({columnNames}) VALUES ({columnValuesOffline});";
                                 }
                                 // The && short-circuits, so local flags are set only after the
-                                // online insert reports success.
-                                if (Common.msSQL.ExecuteNonQueryOnline(insertQueries) && Common.msSQL.ExecuteNonQuery(updateQueries))
+                                // online insert reports success. With every weighing left pending
+                                // there is nothing to send.
+                                if (insertQueries == "" || (Common.msSQL.ExecuteNonQueryOnline(insertQueries) && Common.msSQL.ExecuteNonQuery(updateQueries)))
                                 {
                                     Invoke(new MethodInvoker(() =>
                                     {
@@ -571,17 +583,13 @@ namespace DXApplication1
                     queryBuilder.AppendLine(insertQuery);
                 }
             }
-            if (queryBuilder.Length > 0)
-            {
-                // The batch result is not checked. The counts shown below are the queued
-                // statements, not the rows actually written.
-                Common.msSQL.ExecuteNonQuery(queryBuilder.ToString());
-            }
+            // The counts shown below are the queued statements; a failed batch is logged as such.
+            bool isSaved = queryBuilder.Length == 0 || Common.msSQL.ExecuteNonQuery(queryBuilder.ToString());
             Invoke(new MethodInvoker(() =>
             {
                 teNumberOfUpdate.Text = $"{numberOfUpdates}";
                 teNumberOfInsert.Text = $"{numberOfInserts}";
-                richTextBox1.Text += $"     - Thực hiện cập nhật {numberOfUpdates} dòng, thêm mới {numberOfInserts} dòng\n";
+                richTextBox1.Text += isSaved ? $"     - Thực hiện cập nhật {numberOfUpdates} dòng, thêm mới {numberOfInserts} dòng\n" : $"     - Cập nhật thất bại\n";
                 richTextBox1.SelectionStart = richTextBox1.Text.Length;
                 richTextBox1.ScrollToCaret();
             }));
@@ -590,8 +598,8 @@ namespace DXApplication1
         /// <summary>
         /// Turns a value into a SQL literal. null or DBNull becomes NULL. A string becomes an N''
         /// literal with each ' doubled, for example O'Hara becomes N'O''Hara'. A DateTime becomes a
-        /// literal to whole seconds. A bool becomes 1 or 0. Anything else uses ToString() under the
-        /// current culture.
+        /// literal to whole seconds. A bool becomes 1 or 0. Anything else, numbers included, is
+        /// written in the invariant culture, so 12.5 stays 12.5 on a machine that writes 12,5.
         /// </summary>
         private string EscapeSqlValue(object value)
         {
@@ -610,12 +618,12 @@ namespace DXApplication1
             {
                 return boolValue ? "1" : "0";
             }
-            return value.ToString();
+            return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
         /// Only clears the flag. A pass that is already running continues until the loop checks the
-        /// flag again.
+        /// flag again, or until its next Invoke finds the window disposed.
         /// </summary>
         private void FrmTransferProcess_FormClosed(object sender, FormClosedEventArgs e)
         {

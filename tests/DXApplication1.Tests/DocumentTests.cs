@@ -59,6 +59,12 @@ namespace DXApplication1.Tests
             }
 
             FileInfo file = new FileInfo(Path.Combine(Ui.ExeFolder, "data/document", Day, "ThuanThanh", $"CHUNGTU_TT_29H55501_{Day}-01.xlsx"));
+            // A comma after the date's marker: the whole cell still takes the date.
+            using (ExcelPackage template = new ExcelPackage(new FileInfo(Path.Combine(Ui.ExeFolder, "template/Document/ChungTuThuanThanh.xlsx"))))
+            {
+                template.Workbook.Worksheets[0].Cells["A3"].Value = "*ngay_thang_nam*, Hà Nội";
+                template.Save();
+            }
 
             string[] documents = null;
             int lines = 0;

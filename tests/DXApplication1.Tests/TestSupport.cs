@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -106,6 +107,15 @@ namespace DXApplication1.Tests
                 if (info != null) return info.Invoke(target, args);
             }
             throw new MissingMethodException(target.GetType().Name, method);
+        }
+
+        /// <summary>Runs body on the UI thread, and the threads it starts, as on a machine set to the culture.</summary>
+        public static void InCulture(string name, Action body)
+        {
+            CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(name);
+            try { body(); }
+            finally { Thread.CurrentThread.CurrentCulture = saved; CultureInfo.DefaultThreadCurrentCulture = null; }
         }
 
         /// <summary>Raises KeyPress on the control as typing the key would.</summary>

@@ -145,6 +145,31 @@ namespace DXApplication1.Tests
         }
 
         [Fact]
+        public void SaveOnAVietnameseMachineKeepsTheFractionEvenWithoutACodeRow()
+        {
+            // Its code row is missing: the day total goes under the schema's default ids (0).
+            int waste = Db.Insert("Tbl_Waste_Management_Waste_Information", "waste_qr_code, waste_code_id, weighing_type_id, weighing_method_id, weight_pack_1", "N'QR-W-VN', 99999, 1, 1, 1.5");
+            Ui.Run(() => Ui.InCulture("vi-VN", () =>
+            {
+                FrmMain main = Ui.Login("Lê Văn Phúc");
+                Get<SearchLookUpEdit>(main, "slueWeighingOrder").EditValue = ReceivingOrder();
+                Click(main, "btnStart");
+                Assert.Empty(Scan(main, "teWasteCode", "QR-W-VN"));
+                Led(main, 25.5m.ToString("0.0"));
+                Weights(main, "25,5", "1,5", "24,0");
+                Assert.Equal(new[] { "Bạn có chắc chắn muốn lưu kết quả cân này" }, Save(main));
+                // The second weighing finds that day total and adds to it.
+                Scan(main, "teWasteCode", "QR-W-VN");
+                Led(main, 10m.ToString("0.0"));
+                Assert.Equal(new[] { "Bạn có chắc chắn muốn lưu kết quả cân này" }, Save(main));
+            }));
+            DataTable rows = Db.Query($"SELECT gross_weight, tare_weight, net_weight FROM Tbl_Waste_Management_Waste_Data WHERE waste_id = {waste} ORDER BY pkid");
+            Assert.Equal(new[] { 25.5m, 1.5m, 24m }, rows.Rows[0].ItemArray.Select(Conv.atodec));
+            DataTable total = Db.Query("SELECT net_weight FROM Tbl_Waste_Management_Weighing_Compound WHERE waste_code_id = 99999 AND treatment_id = 0");
+            Assert.Equal(new[] { 32.5m }, total.Rows.Cast<DataRow>().Select(r => Conv.atodec(r[0])));
+        }
+
+        [Fact]
         public void DeliverySaveWritesATicketSlotAndOverloadIsRefused()
         {
             int contractor = Db.Insert("Tbl_Waste_Management_Contractors_Information", "contractor_name", "N'Môi trường Xanh'");
