@@ -618,7 +618,7 @@ namespace DXApplication1
             {
                 return boolValue ? "1" : "0";
             }
-            return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+            return Conv.atos(value);
         }
 
         /// <summary>

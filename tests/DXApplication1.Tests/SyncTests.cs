@@ -1,6 +1,7 @@
 using DefaultNS.Common;
 using DevExpress.XtraBars;
 using System;
+using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -97,7 +98,7 @@ namespace DXApplication1.Tests
 
             Assert.Equal(7.5m, Db.Query("SELECT trolley_weight FROM Tbl_Waste_Management_Trolley_Information WHERE pkid = 9002").Rows[0][0]);
             // The newest online order of the plate numbers it; a short name is sent as it is.
-            Assert.Equal(new[] { "01", "02", "03" }, Db.QueryOnline($"SELECT weighing_order_name FROM Tbl_Waste_Management_Weighing_Orders WHERE weighing_order_name LIKE '{day}-51C33333-%' ORDER BY weighing_order_name").Rows.Cast<System.Data.DataRow>().Select(r => Conv.atos(r[0]).Substring(18)));
+            Assert.Equal(new[] { "01", "02", "03" }, Db.QueryOnline($"SELECT weighing_order_name FROM Tbl_Waste_Management_Weighing_Orders WHERE weighing_order_name LIKE '{day}-51C33333-%' ORDER BY weighing_order_name").Rows.Cast<DataRow>().Select(r => Conv.atos(r[0]).Substring(18)));
             Assert.Single(Db.QueryOnline("SELECT pkid FROM Tbl_Waste_Management_Weighing_Orders WHERE weighing_order_name = 'B'").Rows);
             int online = Conv.atoi32(Db.QueryOnline($"SELECT pkid FROM Tbl_Waste_Management_Weighing_Orders WHERE weighing_order_name = '{day}-51C33333-03'").Rows[0][0]);
             Assert.Equal(7.25m, Db.QueryOnline($"SELECT net_weight FROM Tbl_Waste_Management_Waste_Data WHERE weighing_order_id = {online}").Rows[0][0]);

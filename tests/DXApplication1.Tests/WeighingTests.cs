@@ -62,10 +62,11 @@ namespace DXApplication1.Tests
                 + " / " + Get<Label>(main, "lbIsUseSegment").Text;
         }
 
-        static FrmMain Start(string name, int order)
+        /// <summary>Logs in and starts the order; without one, today's receiving order, which the start creates.</summary>
+        static FrmMain Start(string name, int order = 0)
         {
             FrmMain main = Ui.Login(name);
-            Get<SearchLookUpEdit>(main, "slueWeighingOrder").EditValue = order;
+            Get<SearchLookUpEdit>(main, "slueWeighingOrder").EditValue = order == 0 ? ReceivingOrder() : order;
             Click(main, "btnStart");
             return main;
         }
@@ -151,9 +152,7 @@ namespace DXApplication1.Tests
             int waste = Db.Insert("Tbl_Waste_Management_Waste_Information", "waste_qr_code, waste_code_id, weighing_type_id, weighing_method_id, weight_pack_1", "N'QR-W-VN', 99999, 1, 1, 1.5");
             Ui.Run(() => Ui.InCulture("vi-VN", () =>
             {
-                FrmMain main = Ui.Login("Lê Văn Phúc");
-                Get<SearchLookUpEdit>(main, "slueWeighingOrder").EditValue = ReceivingOrder();
-                Click(main, "btnStart");
+                FrmMain main = Start("Lê Văn Phúc");
                 Assert.Empty(Scan(main, "teWasteCode", "QR-W-VN"));
                 Led(main, 25.5m.ToString("0.0"));
                 Weights(main, "25,5", "1,5", "24,0");
@@ -225,7 +224,7 @@ namespace DXApplication1.Tests
             Db.Insert("Tbl_Waste_Management_Trolley_Information", "trolley_code, trolley_weight", "N'XD-M-01', 8");
             Ui.Run(() =>
             {
-                FrmMain main = Start("Hoàng Văn Nam", ReceivingOrder());
+                FrmMain main = Start("Hoàng Văn Nam");
                 TextEdit pallets = Get<TextEdit>(main, "teNumberOfPallets");
 
                 Scan(main, "teWasteCode", count);
@@ -304,7 +303,7 @@ namespace DXApplication1.Tests
             string undeclared = Waste("QR-R-GIAO", 2, 1, ", contractor_id", $", {contractor}");
             Ui.Run(() =>
             {
-                FrmMain main = Start("Bùi Thị Lan", ReceivingOrder());
+                FrmMain main = Start("Bùi Thị Lan");
                 Assert.Equal(new[] { "Bạn chưa nhập mã rác thải" }, Scan(main, "teWasteCode", ""));
                 Assert.Equal(new[] { "Không tìm thấy dữ liệu của mã phế thải này hãy nhập lại" }, Scan(main, "teWasteCode", "QR-KHONG-CO"));
                 Assert.Equal("", Text(main, "teWasteCode"));
