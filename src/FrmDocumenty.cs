@@ -753,9 +753,9 @@ namespace DXApplication1
                             // All 16 label columns are set to 7.5. Columns 4, 8 and 12 are then
                             // narrowed to 0.9, which leaves three thin gaps between blocks of
                             // columns 1–3, 5–7, 9–11 and 13–16.
-                            for (int Ccl = 1; Ccl <= 16; Ccl++)
+                            for (int col = 1; col <= 16; col++)
                             {
-                                targetWorksheet.Column(Ccl).Width = 7.5;
+                                targetWorksheet.Column(col).Width = 7.5;
                             }
 
                             targetWorksheet.Column(4).Width = 0.90f;
@@ -821,9 +821,9 @@ namespace DXApplication1
                                 // in row 10.
                                 for (int y = locationSourceKhoiLuong.Item1; y < worksheetExcel.Dimension.End.Row; y++)
                                 {
-                                    for (int cl = 0; cl < _tableMain.Rows.Count; cl++)
+                                    for (int lineIndex = 0; lineIndex < _tableMain.Rows.Count; lineIndex++)
                                     {
-                                        if (Conv.atos(_tableMain.Rows[cl]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
+                                        if (Conv.atos(_tableMain.Rows[lineIndex]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
                                         {
 
                                             // The marker cell is cleared on every match, so the
@@ -834,7 +834,7 @@ namespace DXApplication1
                                             // and 80 give a total of 200.5. If a QR code appears
                                             // on several rows, each of those rows adds the weight
                                             // again.
-                                            decimal netWeight = Conv.atodec(_tableMain.Rows[cl]["net_weight"]);
+                                            decimal netWeight = Conv.atodec(_tableMain.Rows[lineIndex]["net_weight"]);
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Value = netWeight;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.HorizontalAlignment = OfficeOpenXml.Style.ExcelHorizontalAlignment.Center;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.VerticalAlignment = OfficeOpenXml.Style.ExcelVerticalAlignment.Center;
@@ -942,9 +942,9 @@ namespace DXApplication1
                             targetWorksheet.Cells.Style.Font.Name = "Segoe UI";
                             targetWorksheet.Cells.Style.Font.Size = 8;
 
-                            for (int Ccl = 1; Ccl <= 16; Ccl++)
+                            for (int col = 1; col <= 16; col++)
                             {
-                                targetWorksheet.Column(Ccl).Width = 7.5;
+                                targetWorksheet.Column(col).Width = 7.5;
                             }
 
                             targetWorksheet.Column(4).Width = 0.90f;
@@ -986,14 +986,14 @@ namespace DXApplication1
                                 // branch.
                                 for (int y = locationSourceKhoiLuong.Item1; y < worksheetExcel.Dimension.End.Row; y++)
                                 {
-                                    for (int cl = 0; cl < _tableMain.Rows.Count; cl++)
+                                    for (int lineIndex = 0; lineIndex < _tableMain.Rows.Count; lineIndex++)
                                     {
-                                        if (Conv.atos(_tableMain.Rows[cl]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
+                                        if (Conv.atos(_tableMain.Rows[lineIndex]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
                                         {
 
                                             worksheetExcel.Cells[locationSourceKhoiLuong.Item1, locationSourceKhoiLuong.Item2].Value = "";
 
-                                            decimal netWeight = Conv.atodec(_tableMain.Rows[cl]["net_weight"]);
+                                            decimal netWeight = Conv.atodec(_tableMain.Rows[lineIndex]["net_weight"]);
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Value = netWeight;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.HorizontalAlignment = OfficeOpenXml.Style.ExcelHorizontalAlignment.Center;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.VerticalAlignment = OfficeOpenXml.Style.ExcelVerticalAlignment.Center;
@@ -1088,9 +1088,9 @@ namespace DXApplication1
                             targetWorksheet.Cells.Style.Font.Name = "Segoe UI";
                             targetWorksheet.Cells.Style.Font.Size = 8;
 
-                            for (int Ccl = 1; Ccl <= 16; Ccl++)
+                            for (int col = 1; col <= 16; col++)
                             {
-                                targetWorksheet.Column(Ccl).Width = 7.5;
+                                targetWorksheet.Column(col).Width = 7.5;
                             }
 
                             targetWorksheet.Column(4).Width = 0.90f;
@@ -1134,14 +1134,14 @@ namespace DXApplication1
                                 // branch.
                                 for (int y = locationSourceKhoiLuong.Item1; y < worksheetExcel.Dimension.End.Row; y++)
                                 {
-                                    for (int cl = 0; cl < _tableMain.Rows.Count; cl++)
+                                    for (int lineIndex = 0; lineIndex < _tableMain.Rows.Count; lineIndex++)
                                     {
-                                        if (Conv.atos(_tableMain.Rows[cl]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
+                                        if (Conv.atos(_tableMain.Rows[lineIndex]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
                                         {
 
                                             worksheetExcel.Cells[locationSourceKhoiLuong.Item1, locationSourceKhoiLuong.Item2].Value = "";
 
-                                            decimal netWeight = Conv.atodec(_tableMain.Rows[cl]["net_weight"]);
+                                            decimal netWeight = Conv.atodec(_tableMain.Rows[lineIndex]["net_weight"]);
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Value = netWeight;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.HorizontalAlignment = OfficeOpenXml.Style.ExcelHorizontalAlignment.Center;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.VerticalAlignment = OfficeOpenXml.Style.ExcelVerticalAlignment.Center;
@@ -1236,9 +1236,9 @@ namespace DXApplication1
                             targetWorksheet.Cells.Style.Font.Name = "Segoe UI";
                             targetWorksheet.Cells.Style.Font.Size = 8;
 
-                            for (int Ccl = 1; Ccl <= 16; Ccl++)
+                            for (int col = 1; col <= 16; col++)
                             {
-                                targetWorksheet.Column(Ccl).Width = 7.5;
+                                targetWorksheet.Column(col).Width = 7.5;
                             }
 
                             targetWorksheet.Column(4).Width = 0.90f;
@@ -1283,14 +1283,14 @@ namespace DXApplication1
                                 // branch.
                                 for (int y = locationSourceKhoiLuong.Item1; y < worksheetExcel.Dimension.End.Row; y++)
                                 {
-                                    for (int cl = 0; cl < _tableMain.Rows.Count; cl++)
+                                    for (int lineIndex = 0; lineIndex < _tableMain.Rows.Count; lineIndex++)
                                     {
-                                        if (Conv.atos(_tableMain.Rows[cl]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
+                                        if (Conv.atos(_tableMain.Rows[lineIndex]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
                                         {
 
                                             worksheetExcel.Cells[locationSourceKhoiLuong.Item1, locationSourceKhoiLuong.Item2].Value = "";
 
-                                            decimal netWeight = Conv.atodec(_tableMain.Rows[cl]["net_weight"]);
+                                            decimal netWeight = Conv.atodec(_tableMain.Rows[lineIndex]["net_weight"]);
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Value = netWeight;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.HorizontalAlignment = OfficeOpenXml.Style.ExcelHorizontalAlignment.Center;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.VerticalAlignment = OfficeOpenXml.Style.ExcelVerticalAlignment.Center;
@@ -1384,9 +1384,9 @@ namespace DXApplication1
                             targetWorksheet.Cells.Style.Font.Name = "Segoe UI";
                             targetWorksheet.Cells.Style.Font.Size = 8;
 
-                            for (int Ccl = 1; Ccl <= 16; Ccl++)
+                            for (int col = 1; col <= 16; col++)
                             {
-                                targetWorksheet.Column(Ccl).Width = 7.5;
+                                targetWorksheet.Column(col).Width = 7.5;
                             }
 
                             targetWorksheet.Column(4).Width = 0.90f;
@@ -1432,15 +1432,15 @@ namespace DXApplication1
                             {
                                 for (int y = locationSourceKhoiLuong.Item1; y < worksheetExcel.Dimension.End.Row; y++)
                                 {
-                                    for (int cl = 0; cl < _tableMain.Rows.Count; cl++)
+                                    for (int lineIndex = 0; lineIndex < _tableMain.Rows.Count; lineIndex++)
                                     {
                                         // Only this branch checks the QR position for null. The
                                         // weight position is still used without a check.
-                                        if (locationSourceMaQr != null && Conv.atos(_tableMain.Rows[cl]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
+                                        if (locationSourceMaQr != null && Conv.atos(_tableMain.Rows[lineIndex]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
                                         {
                                             worksheetExcel.Cells[locationSourceKhoiLuong.Item1, locationSourceKhoiLuong.Item2].Value = "";
 
-                                            decimal netWeight = Conv.atodec(_tableMain.Rows[cl]["net_weight"]);
+                                            decimal netWeight = Conv.atodec(_tableMain.Rows[lineIndex]["net_weight"]);
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Value = netWeight;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.HorizontalAlignment = OfficeOpenXml.Style.ExcelHorizontalAlignment.Center;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.VerticalAlignment = OfficeOpenXml.Style.ExcelVerticalAlignment.Center;
@@ -1535,9 +1535,9 @@ namespace DXApplication1
                             targetWorksheet.Cells.Style.Font.Name = "Segoe UI";
                             targetWorksheet.Cells.Style.Font.Size = 8;
 
-                            for (int Ccl = 1; Ccl <= 16; Ccl++)
+                            for (int col = 1; col <= 16; col++)
                             {
-                                targetWorksheet.Column(Ccl).Width = 7.5;
+                                targetWorksheet.Column(col).Width = 7.5;
                             }
 
                             targetWorksheet.Column(4).Width = 0.90f;
@@ -1566,13 +1566,13 @@ namespace DXApplication1
                                 // branch.
                                 for (int y = locationSourceKhoiLuong.Item1; y < worksheetExcel.Dimension.End.Row; y++)
                                 {
-                                    for (int cl = 0; cl < _tableMain.Rows.Count; cl++)
+                                    for (int lineIndex = 0; lineIndex < _tableMain.Rows.Count; lineIndex++)
                                     {
-                                        if (Conv.atos(_tableMain.Rows[cl]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
+                                        if (Conv.atos(_tableMain.Rows[lineIndex]["waste_qr_code"]) == Conv.atos(worksheetExcel.Cells[y + 1, locationSourceMaQr.Item2].Value))
                                         {
                                             worksheetExcel.Cells[locationSourceKhoiLuong.Item1, locationSourceKhoiLuong.Item2].Value = "";
 
-                                            decimal netWeight = Conv.atodec(_tableMain.Rows[cl]["net_weight"]);
+                                            decimal netWeight = Conv.atodec(_tableMain.Rows[lineIndex]["net_weight"]);
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Value = netWeight;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.HorizontalAlignment = OfficeOpenXml.Style.ExcelHorizontalAlignment.Center;
                                             worksheetExcel.Cells[y, locationSourceKhoiLuong.Item2].Style.VerticalAlignment = OfficeOpenXml.Style.ExcelVerticalAlignment.Center;

@@ -67,10 +67,10 @@ namespace DXApplication1
             // inserted again.
             string currentWeighingOrder = System.DateTime.Now.ToString("yyyyMMdd") + @"-F" + @"1" + @"-NHAN";
 
-            object weighingOrderPkidDetect =
+            object weighingOrderCount =
                msSQL.ExecuteScalar( $"SELECT COUNT(pkid) FROM Tbl_Waste_Management_Weighing_Orders WHERE weighing_order_name = '{currentWeighingOrder}'");
 
-            if(Conv.atoi32(weighingOrderPkidDetect) > 0)
+            if(Conv.atoi32(weighingOrderCount) > 0)
             {
                 return;
             }
@@ -301,11 +301,11 @@ namespace DXApplication1
                     // a folder named yyyyMMdd under ticket_path.
                     string pathSave = System.IO.Path.Combine(ticketPath, DateTime.Now.ToString("yyyyMMdd"), slueWeighingOrder.Text + @".xlsx");
 
-                    string pathSave2 = System.IO.Path.GetDirectoryName(pathSave);
+                    string pathSaveFolder = System.IO.Path.GetDirectoryName(pathSave);
 
-                    if (!Directory.Exists(pathSave2))
+                    if (!Directory.Exists(pathSaveFolder))
                     {
-                        Directory.CreateDirectory(pathSave2);
+                        Directory.CreateDirectory(pathSaveFolder);
                     }
 
                     // The template is copied only on the first ticket of the file, so later
@@ -475,22 +475,22 @@ namespace DXApplication1
             string query = @"INSERT INTO Tbl_Waste_Management_Waste_Data (waste_id,weighing_order_id,caculator_type,gross_weight,tare_weight,net_weight,number_of_pallets,number_of_bars,created_at,is_use,trolley_id,operator_id) " +
                 FormattableString.Invariant($"VALUES({_wastePkidSelected},{_weighingOrderPkidSelected},N'{weightType}',{Conv.atodec(teGrossWeight.Text)},{Conv.atodec(teTareWeight.Text)},{Conv.atodec(teNetWeight.Text)},{Conv.atoi32(teNumberOfPallets.Text)},{Conv.atoi32(teNumberOfBars.Text)},'{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}',1,{_pkidTrolley},N'{Conv.atos(_userId).Replace("'", "''")}');");
 
-            var packagingCompoundHandle = msSQL.ExecuteDataTable($"SELECT TOP 1 t2.*, t1.waste_code_id,t1.weighing_type_id,t1.pkid as pkidCompound FROM Tbl_Waste_Management_Waste_Information t1 LEFT JOIN Tbl_Waste_Management_Waste_Code_Information t2 ON t1.waste_code_id = t2.pkid  WHERE t1.pkid = {_wastePkidSelected}");
+            var wasteCodeData = msSQL.ExecuteDataTable($"SELECT TOP 1 t2.*, t1.waste_code_id,t1.weighing_type_id,t1.pkid as pkidCompound FROM Tbl_Waste_Management_Waste_Information t1 LEFT JOIN Tbl_Waste_Management_Waste_Code_Information t2 ON t1.waste_code_id = t2.pkid  WHERE t1.pkid = {_wastePkidSelected}");
 
-            if (packagingCompoundHandle.Rows.Count > 0)
+            if (wasteCodeData.Rows.Count > 0)
             {
                 // Finds today's compound row for the same waste code, treatment, weighing type,
                 // characteristic, classification, dashboard column and category. The daily total
                 // is then added to, not duplicated.
                 DataTable weighingCompoundDT = msSQL.ExecuteDataTable("SELECT TOP 1 * FROM Tbl_Waste_Management_Weighing_Compound WHERE " +
-                      $"waste_code_id = '{Conv.atos(packagingCompoundHandle.Rows[0]["waste_code_id"]).Replace("'", "''")}'" +
-                      $"AND treatment_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["treatment_id"])}" +
-                      $"AND weighing_type_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["weighing_type_id"])}" +
-                      $"AND characteristic_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["characteristic_id"])}" +
-                      $"AND classification_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["classification_id"])}" +
-                      $"AND dashboard_column_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["dashboard_column_id"])}" +
+                      $"waste_code_id = '{Conv.atos(wasteCodeData.Rows[0]["waste_code_id"]).Replace("'", "''")}'" +
+                      $"AND treatment_id = {Conv.atoi32(wasteCodeData.Rows[0]["treatment_id"])}" +
+                      $"AND weighing_type_id = {Conv.atoi32(wasteCodeData.Rows[0]["weighing_type_id"])}" +
+                      $"AND characteristic_id = {Conv.atoi32(wasteCodeData.Rows[0]["characteristic_id"])}" +
+                      $"AND classification_id = {Conv.atoi32(wasteCodeData.Rows[0]["classification_id"])}" +
+                      $"AND dashboard_column_id = {Conv.atoi32(wasteCodeData.Rows[0]["dashboard_column_id"])}" +
                       $"AND compound_date = '{DateTime.Now.ToString("yyyy-MM-dd")}'" +
-                      $"AND category_id = {Conv.atoi32(packagingCompoundHandle.Rows[0]["category_id"])}");
+                      $"AND category_id = {Conv.atoi32(wasteCodeData.Rows[0]["category_id"])}");
 
                 if (weighingCompoundDT.Rows.Count > 0)
                 {
@@ -510,8 +510,8 @@ namespace DXApplication1
                 {
                     query +=
                         $"INSERT INTO Tbl_Waste_Management_Weighing_Compound (net_weight,waste_code_id,category_id,treatment_id,weighing_type_id,characteristic_id,classification_id,dashboard_column_id,compound_date,update_at)" +
-                        FormattableString.Invariant($"VALUES({Conv.atodec(teNetWeight.Text)},'{Conv.atos(packagingCompoundHandle.Rows[0]["waste_code_id"]).Replace("'", "''")}',{Conv.atoi32(packagingCompoundHandle.Rows[0]["category_id"])},{Conv.atoi32(packagingCompoundHandle.Rows[0]["treatment_id"])}") +
-                        $",{Conv.atoi32(packagingCompoundHandle.Rows[0]["weighing_type_id"])}, {Conv.atoi32(packagingCompoundHandle.Rows[0]["characteristic_id"])},{Conv.atoi32(packagingCompoundHandle.Rows[0]["classification_id"])},{Conv.atoi32(packagingCompoundHandle.Rows[0]["dashboard_column_id"])},'{DateTime.Now.ToString("yyyy-MM-dd")}','{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}')";
+                        FormattableString.Invariant($"VALUES({Conv.atodec(teNetWeight.Text)},'{Conv.atos(wasteCodeData.Rows[0]["waste_code_id"]).Replace("'", "''")}',{Conv.atoi32(wasteCodeData.Rows[0]["category_id"])},{Conv.atoi32(wasteCodeData.Rows[0]["treatment_id"])}") +
+                        $",{Conv.atoi32(wasteCodeData.Rows[0]["weighing_type_id"])}, {Conv.atoi32(wasteCodeData.Rows[0]["characteristic_id"])},{Conv.atoi32(wasteCodeData.Rows[0]["classification_id"])},{Conv.atoi32(wasteCodeData.Rows[0]["dashboard_column_id"])},'{DateTime.Now.ToString("yyyy-MM-dd")}','{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}')";
                 }
             }
 

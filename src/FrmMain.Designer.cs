@@ -10,7 +10,22 @@ namespace DXApplication1
     public partial class FrmMain : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Designer-generated layout; event handlers wired here live in the other partial file.
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Designer-generated layout; event handlers wired here live in the other partial files.
         /// </summary>
         private void InitializeComponent()
         {
@@ -2779,5 +2794,7 @@ namespace DXApplication1
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
     }
 }

@@ -396,8 +396,8 @@ namespace DXApplication1
         {
             // This is a hard cast. It throws if the scale ever raises DataReceived with any other
             // EventArgs type.
-            var _e = (Common.EventHandle)e;
-            decimal data = _e.Data;
+            var scaleArgs = (Common.EventHandle)e;
+            decimal data = scaleArgs.Data;
             // The gauge shows one decimal place. For example, a reading of 12.345 appears as
             // "12.3".
             dgLedSegment.Text = data.ToString("0.0");
@@ -569,12 +569,12 @@ namespace DXApplication1
                     // Single quotes are doubled to keep the code inside the SQL string literal.
                     // TOP 1 picks an arbitrary row if a trolley code is repeated.
                     string sql = "SELECT TOP 1 * FROM Tbl_Waste_Management_Trolley_Information WHERE trolley_code = '" + teTrolleyCode.Text.Replace("'", "''") + "'";
-                    DataTable tableMain = msSQL.ExecuteDataTable(sql);
+                    DataTable trolleyTable = msSQL.ExecuteDataTable(sql);
 
-                    if (tableMain.Rows.Count > 0)
+                    if (trolleyTable.Rows.Count > 0)
                     {
-                        teWeightTrolley.Text = Conv.atodec(tableMain.Rows[0]["trolley_weight"]).ToString("0.0");
-                        _pkidTrolley = Conv.atoi32(tableMain.Rows[0]["pkid"]);
+                        teWeightTrolley.Text = Conv.atodec(trolleyTable.Rows[0]["trolley_weight"]).ToString("0.0");
+                        _pkidTrolley = Conv.atoi32(trolleyTable.Rows[0]["pkid"]);
 
                         btnCaculator.Enabled = true;
                         teGrossWeight.Enabled = true;

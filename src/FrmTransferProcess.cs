@@ -286,12 +286,12 @@ namespace DXApplication1
                                             if (weighingTypeIdOnline == 1 && weighingOrderNameOnline == weighingOrderNameOffline)
                                             {
                                                 isExisted = true;
-                                                string val1 = weighingOrderNameOffline ?? "";
-                                                Tuple<int, int> val2 = new Tuple<int, int>(pkidOffline, pkidOnline);
+                                                string orderName = weighingOrderNameOffline ?? "";
+                                                Tuple<int, int> orderIds = new Tuple<int, int>(pkidOffline, pkidOnline);
 
-                                                if (!mappingIDWeighingOrder.ContainsKey(val1))
+                                                if (!mappingIDWeighingOrder.ContainsKey(orderName))
                                                 {
-                                                    mappingIDWeighingOrder.Add(val1, val2);
+                                                    mappingIDWeighingOrder.Add(orderName, orderIds);
                                                     numberOfUpdates += 1;
                                                 }
                                             }
@@ -302,12 +302,12 @@ namespace DXApplication1
                                             // and the name is what later links the pkid back to
                                             // the mapping.
                                             insertQueries += $"INSERT INTO {tableName} ({columnNames}) OUTPUT INSERTED.pkid, INSERTED.weighing_order_name VALUES ({columnValuesOffline});";
-                                            string val1 = weighingOrderNameOffline ?? "";
-                                            Tuple<int, int> val2 = new Tuple<int, int>(pkidOffline, 0);
+                                            string orderName = weighingOrderNameOffline ?? "";
+                                            Tuple<int, int> orderIds = new Tuple<int, int>(pkidOffline, 0);
 
-                                            if (!mappingIDWeighingOrder.ContainsKey(val1))
+                                            if (!mappingIDWeighingOrder.ContainsKey(orderName))
                                             {
-                                                mappingIDWeighingOrder.Add(val1, val2);
+                                                mappingIDWeighingOrder.Add(orderName, orderIds);
                                             }
                                         }
                                     }
@@ -351,12 +351,12 @@ namespace DXApplication1
                                                     return EscapeSqlValue(offlineRow[col]);
                                                 }));
                                                 insertQueries += $"INSERT INTO {tableName} ({columnNames}) OUTPUT INSERTED.pkid, INSERTED.weighing_order_name VALUES ({columnValuesOffline});";
-                                                string val1 = weighingOrderNameOnlineFinish ?? "";
-                                                Tuple<int, int> val2 = new Tuple<int, int>(pkidOffline, 0);
+                                                string orderName = weighingOrderNameOnlineFinish ?? "";
+                                                Tuple<int, int> orderIds = new Tuple<int, int>(pkidOffline, 0);
 
-                                                if (!mappingIDWeighingOrder.ContainsKey(val1))
+                                                if (!mappingIDWeighingOrder.ContainsKey(orderName))
                                                 {
-                                                    mappingIDWeighingOrder.Add(val1, val2);
+                                                    mappingIDWeighingOrder.Add(orderName, orderIds);
                                                 }
                                                 break;
                                             }
@@ -371,12 +371,12 @@ namespace DXApplication1
                                                 return EscapeSqlValue(offlineRow[col]);
                                             }));
                                             insertQueries += $"INSERT INTO {tableName} ({columnNames}) OUTPUT INSERTED.pkid, INSERTED.weighing_order_name VALUES ({columnValuesOffline});";
-                                            string val1 = weighingOrderNameOffline ?? "";
-                                            Tuple<int, int> val2 = new Tuple<int, int>(pkidOffline, 0);
+                                            string orderName = weighingOrderNameOffline ?? "";
+                                            Tuple<int, int> orderIds = new Tuple<int, int>(pkidOffline, 0);
 
-                                            if (!mappingIDWeighingOrder.ContainsKey(val1))
+                                            if (!mappingIDWeighingOrder.ContainsKey(orderName))
                                             {
-                                                mappingIDWeighingOrder.Add(val1, val2);
+                                                mappingIDWeighingOrder.Add(orderName, orderIds);
                                             }
                                         }
                                     }
@@ -386,16 +386,16 @@ namespace DXApplication1
                                 // online orders.
                                 if (insertQueries != "")
                                 {
-                                    var resultVoucher = Common.msSQL.ExecuteQueryWithIdsAndNamesOnline(insertQueries);
+                                    var insertedOrders = Common.msSQL.ExecuteQueryWithIdsAndNamesOnline(insertQueries);
                                     // Local flags are written only when the online batch returns
                                     // at least one row. If it returns none, the flags and the
                                     // counters are left unchanged and nothing is logged.
-                                    if (resultVoucher.Count > 0 && Common.msSQL.ExecuteNonQuery(updateQueries))
+                                    if (insertedOrders.Count > 0 && Common.msSQL.ExecuteNonQuery(updateQueries))
                                     {
                                         // Collected first and applied afterwards, because changing
                                         // a Dictionary while enumerating it throws.
                                         var updatedMapping = new List<KeyValuePair<string, Tuple<int, int>>>();
-                                        foreach (var insertedResult in resultVoucher)
+                                        foreach (var insertedResult in insertedOrders)
                                         {
                                             foreach (var pair in mappingIDWeighingOrder)
                                             {
