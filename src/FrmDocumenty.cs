@@ -1631,10 +1631,9 @@ namespace DXApplication1
             if (_dataSet.Tables.Count > 0)
             {
                 cboDocumenty.Properties.Items.Clear();
-                List<string> listFilter = new List<string>();
                 // listFilter points at _listDocument itself, so when no order matches, the full
                 // list is added back unchanged.
-                listFilter = _listDocument;
+                List<string> listFilter = _listDocument;
 
                 DataTable dataTable = _dataSet.Tables[0];
                 for (int i = 0; i < dataTable.Rows.Count; i++)

@@ -50,13 +50,13 @@ namespace DXApplication1
                     slueWeighingOrder.Properties.ValueMember = "pkid";
                     slueWeighingOrder.Properties.NullText = "Chọn bản ghi để bắt đầu";
 
-                    var row = slueWeighingOrder.Properties.View;
-                    row.BeginUpdate();
-                    row.Columns.Clear();
-                    row.Columns.AddVisible(fieldName: "weighing_order_name", caption: "TÊN BẢN GHI").Width = 200;
-                    row.Appearance.Row.Font = fontResultRow;
-                    row.Appearance.HeaderPanel.Font = fontResultHeader;
-                    row.EndUpdate();
+                    var view = slueWeighingOrder.Properties.View;
+                    view.BeginUpdate();
+                    view.Columns.Clear();
+                    view.Columns.AddVisible(fieldName: "weighing_order_name", caption: "TÊN BẢN GHI").Width = 200;
+                    view.Appearance.Row.Font = fontResultRow;
+                    view.Appearance.HeaderPanel.Font = fontResultHeader;
+                    view.EndUpdate();
                 }
             }
         }
@@ -65,7 +65,7 @@ namespace DXApplication1
         {
             // Today's receiving order is named yyyyMMdd-F1-NHAN. If one already exists, it is not
             // inserted again.
-            string currentWeighingOrder = System.DateTime.Now.ToString("yyyyMMdd") + @"-F" + @"1" + @"-NHAN";
+            string currentWeighingOrder = System.DateTime.Now.ToString("yyyyMMdd") + "-F1-NHAN";
 
             object weighingOrderCount =
                msSQL.ExecuteScalar( $"SELECT COUNT(pkid) FROM Tbl_Waste_Management_Weighing_Orders WHERE weighing_order_name = '{currentWeighingOrder}'");
@@ -100,7 +100,6 @@ namespace DXApplication1
             // _weightTotal for the load check when saving.
             decimal weightTotal = 0;
 
-            var start = pnTotalProcessBar.Width;
             var widthPerBar = 0;
 
 
@@ -128,8 +127,6 @@ namespace DXApplication1
             dgvMain.DataSource = _tableMain;
 
             _weightTotal = weightTotal;
-
-            start = (int)((_payloadCapacity * 1.1m));
 
             if (teWeighingType.Text == "GIAO")
             {
@@ -170,7 +167,7 @@ namespace DXApplication1
             {
                 pnBarProcess.Width = pnTotalProcessBar.Width;
                 pnBarProcess.BackColor = Color.Transparent;
-                lblWeightTotalPerTruckLoad.Text = weightTotal.ToString("0.0") ?? "";
+                lblWeightTotalPerTruckLoad.Text = weightTotal.ToString("0.0");
                 lblWeightTotalPerTruckLoad.BackColor = Color.Wheat;
                 lbWeightBarTitle.Text = "Tổng khối lượng phế thải (kg)";
             }
@@ -581,14 +578,12 @@ namespace DXApplication1
                 }
 
 
-                var basePath = dashboardPath + @"";
-
-                var _pathDashboard = Path.Combine(basePath,
+                var _pathDashboard = Path.Combine(dashboardPath,
                    $"Daily_Waste_{currentDate.ToString("yyyy")}.xlsx");
 
-                if (!Directory.Exists(basePath))
+                if (!Directory.Exists(dashboardPath))
                 {
-                    Directory.CreateDirectory(basePath);
+                    Directory.CreateDirectory(dashboardPath);
                 }
 
                 string basePathTemplate = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);

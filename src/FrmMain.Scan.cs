@@ -295,8 +295,7 @@ namespace DXApplication1
                                             // assignment would compare against the wrong text.
                                             if (teDepartmentName.Text == Conv.atos(_tableWeighingOrder.Rows[i]["contractor_name"]).ToUpper())
                                             {
-                                                var idWeighingOrder = Conv.atoi32(_tableWeighingOrder.Rows[i]["pkid"]);
-                                                slueWeighingOrder.EditValue = idWeighingOrder;
+                                                slueWeighingOrder.EditValue = Conv.atoi32(_tableWeighingOrder.Rows[i]["pkid"]);
                                                 if (teWeighingMethod.Text == "CÂN TỪ TRẠM CÂN")
                                                 {
                                                     if (_tableMain.Rows.Count > 0)
@@ -348,7 +347,7 @@ namespace DXApplication1
                                 // blocks at a total of 1090 or more. The check runs after an order
                                 // is matched, so the form keeps the loaded waste data but does not
                                 // enable the weight fields or the submit button.
-                                if (_weightTotal >= _payloadCapacity * (decimal)1.09)
+                                if (_weightTotal >= _payloadCapacity * 1.09m)
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show("Khối lượng phế thải hiện tại đã đạt ngưỡng 110% so với trọng tải, không thể tiếp tục cân Bản ghi này", "Thông báo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                     return;

@@ -12,7 +12,6 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using Action = System.Action;
 namespace DXApplication1
 {
     public partial class FrmMain : DevExpress.XtraEditors.XtraForm
@@ -310,12 +309,11 @@ namespace DXApplication1
             // "0.0" always shows a trailing zero.
             bsiCPUUsage.Caption = ((cpu_ts_diff.Ticks / Environment.ProcessorCount) * 100 / cpu_time_diff.Ticks).ToString("0.0") + "%";
 
-            string s = "";
             // This adds managed heap, paged memory and working set, each first cut down to whole
             // megabytes by integer division. The regions overlap, so the figure is a rough load
             // indicator rather than a true footprint, and "0.0" always ends in ".0".
-            s = ((GC.GetTotalMemory(false) / 1048576) + (Process.GetCurrentProcess().PagedMemorySize64 / 1048576) + (Process.GetCurrentProcess().WorkingSet64 / 1048576)).ToString("0.0");
-            bsiRAM.Caption = s + "MB";
+            string memoryMb = ((GC.GetTotalMemory(false) / 1048576) + (Process.GetCurrentProcess().PagedMemorySize64 / 1048576) + (Process.GetCurrentProcess().WorkingSet64 / 1048576)).ToString("0.0");
+            bsiRAM.Caption = memoryMb + "MB";
             bsiSerial.Caption = scale1.StatusString;
             bsiSerial.ItemAppearance.Normal.ForeColor = scale1.StatusString.ToLower().Contains("disconnected") ? Color.Red : Color.LimeGreen;
 

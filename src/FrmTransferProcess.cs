@@ -204,7 +204,7 @@ namespace DXApplication1
                                     insertQueries += $"INSERT INTO {tableName} ({columnNames}) VALUES ({columnValuesOffline});";
                                     // Stamps update_at with the local clock when the row is marked
                                     // as uploaded.
-                                    updateQueries += String.Format($"UPDATE {tableName} SET {"is_upload"} = 1,update_at = '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}' WHERE pkid = {Conv.atoi32(offlineRow["pkid"])};");
+                                    updateQueries += $"UPDATE {tableName} SET is_upload = 1,update_at = '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}' WHERE pkid = {Conv.atoi32(offlineRow["pkid"])};";
                                 }
                                 // The && short-circuits, so offline rows are marked uploaded only
                                 // after the online insert batch reports success.
@@ -274,7 +274,7 @@ namespace DXApplication1
                                         var columnValuesOffline = string.Join(", ", tableOffline.Columns.Cast<DataColumn>().Where(col => col.ColumnName != "pkid" && col.ColumnName != "is_upload").Select(col => EscapeSqlValue(offlineRow[col])));
                                         // Every offline order gets its upload-flag update, whether
                                         // it is inserted or only mapped.
-                                        updateQueries += String.Format($"UPDATE {tableName} SET {"is_upload"} = 1, update_at = '{DateTime.Now:yyyy-MM-dd HH:mm:ss}' WHERE pkid = {Conv.atoi32(offlineRow["pkid"])};");
+                                        updateQueries += $"UPDATE {tableName} SET is_upload = 1, update_at = '{DateTime.Now:yyyy-MM-dd HH:mm:ss}' WHERE pkid = {Conv.atoi32(offlineRow["pkid"])};";
                                         foreach (DataRow onlineRow in tableOnline.Rows)
                                         {
                                             int pkidOnline = Conv.atoi32(onlineRow["pkid"]);
@@ -318,7 +318,7 @@ namespace DXApplication1
                                         // then 5. A shorter name is read whole.
                                         int number = Conv.atoi32(weighingOrderNameOffline.Substring(Math.Max(0, weighingOrderNameOffline.Length - 3)).Replace("-", ""));
                                         bool isChanged = false;
-                                        updateQueries += String.Format($"UPDATE {tableName} SET {"is_upload"} = 1, update_at = '{DateTime.Now:yyyy-MM-dd HH:mm:ss}' WHERE pkid = {Conv.atoi32(offlineRow["pkid"])};");
+                                        updateQueries += $"UPDATE {tableName} SET is_upload = 1, update_at = '{DateTime.Now:yyyy-MM-dd HH:mm:ss}' WHERE pkid = {Conv.atoi32(offlineRow["pkid"])};";
                                         foreach (DataRow onlineRow in tableOnline.Rows)
                                         {
                                             string weighingOrderNameOnline = Conv.atos(onlineRow["weighing_order_name"]);
@@ -482,7 +482,7 @@ namespace DXApplication1
                                     }));
                                     numberOfInserts += 1;
                                     // Unlike the other two tables, update_at is not stamped here.
-                                    updateQueries += $"UPDATE {tableName} SET {"is_upload"} = 1 WHERE pkid = {Conv.atoi32(offlineRow["pkid"])};";
+                                    updateQueries += $"UPDATE {tableName} SET is_upload = 1 WHERE pkid = {Conv.atoi32(offlineRow["pkid"])};";
                                     insertQueries += $"INSERT INTO {tableName} ({columnNames}) VALUES ({columnValuesOffline});";
                                 }
                                 // The && short-circuits, so local flags are set only after the

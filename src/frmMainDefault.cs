@@ -124,9 +124,6 @@ namespace DXApplication1
             }
         }
 
-        #region comport
-        #endregion
-
 
         #region event method control
 
