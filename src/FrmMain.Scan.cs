@@ -442,10 +442,10 @@ namespace DXApplication1
                                 btnSubmit.Enabled = true;
                                 _isCaculator = true;
                                 btnSubmit.Focus();
-                                // The pack weight text matches "0.0" only when the stored weight
+                                // The pack weight text reads as zero only when the stored weight
                                 // formats to zero. In that case the submit button changes into a
                                 // first step that captures the pack weight from the scale.
-                                if (teWeightPack1.Text == "0.0")
+                                if (Conv.atodec(teWeightPack1.Text) == 0)
                                 {
                                     btnSubmit.Text = "Chốt KL bao bì";
                                 }

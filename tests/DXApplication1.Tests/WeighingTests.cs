@@ -169,6 +169,26 @@ namespace DXApplication1.Tests
         }
 
         [Fact]
+        public void PackStepOnAVietnameseMachineTakesTheMissingPackWeightFromTheScale()
+        {
+            string pack = Waste("QR-W-VN-BAO", 1, 4);
+            Ui.Run(() => Ui.InCulture("vi-VN", () =>
+            {
+                FrmMain main = Start("Trịnh Văn Long");
+                Scan(main, "teWasteCode", pack);
+                Assert.Equal("Chốt KL bao bì", Get<SimpleButton>(main, "btnSubmit").Text);
+                Led(main, 2.5m.ToString("0.0"));
+                Click(main, "btnSubmit");
+                Assert.Equal("Chốt số liệu", Get<SimpleButton>(main, "btnSubmit").Text);
+                Led(main, 40m.ToString("0.0"));
+                Weights(main, "40,0", "2,5", "37,5");
+                Assert.Equal(new[] { "Bạn có chắc chắn muốn lưu kết quả cân này" }, Save(main));
+            }));
+            DataTable rows = Db.Query($"SELECT d.gross_weight, d.tare_weight, d.net_weight FROM Tbl_Waste_Management_Waste_Data d JOIN Tbl_Waste_Management_Waste_Information w ON d.waste_id = w.pkid WHERE w.waste_qr_code = '{pack}'");
+            Assert.Equal(new[] { 40m, 2.5m, 37.5m }, rows.Rows.Cast<DataRow>().Single().ItemArray.Select(Conv.atodec));
+        }
+
+        [Fact]
         public void DeliverySaveWritesATicketSlotAndOverloadIsRefused()
         {
             int contractor = Db.Insert("Tbl_Waste_Management_Contractors_Information", "contractor_name", "N'Môi trường Xanh'");
